@@ -117,7 +117,10 @@ namespace GiaNongNghiep.WinClient.BaoCao
         {
             ExcelAddress address = new ExcelAddress(excelTable.Address.Start.Row, excelTable.Address.Start.Column,
                 excelTable.Address.End.Row + count, excelTable.Address.End.Column);
-
+            // EPPlus has no setter for a table's range: it is kept in the table's XML.
+            excelTable.TableXml.DocumentElement.SetAttribute("ref", address.Address);
+            foreach (System.Xml.XmlElement filter in excelTable.TableXml.GetElementsByTagName("autoFilter"))
+                filter.SetAttribute("ref", address.Address);
         }
     }
 

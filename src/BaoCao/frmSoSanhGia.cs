@@ -114,7 +114,7 @@ namespace GiaNongNghiep.WinClient.BaoCao
             // Blocks the UI thread until the service answers. The path carries province, survey
             // year and month, then comparison year and month, in that order.
             var response = ClientHelper.ApiClient.GetAsync($"BieuBC/SoSanhGia/{lueTinh.EditValue}/{cboNam.EditValue}/{cboKy.EditValue}/" +
-                                                                                                          $"/{cboNamSS.EditValue}/{cboKySS.EditValue}/").Result;
+                                                                                                          $"{cboNamSS.EditValue}/{cboKySS.EditValue}/").Result;
             if (response.IsSuccessStatusCode)
             {
                 // The rows bind to the csGia1 and csGia2 columns, the index against base and

@@ -95,7 +95,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
 
                 // The photo is looked up by product code plus ".jpg". A network error or a missing
                 // file leaves the picture empty without stopping the form.
-                string imgUrl = "http://product-images.example/product_images/";
+                string imgUrl = System.Configuration.ConfigurationManager.AppSettings["ProductImageUrl"];
                 using (var webClient = new WebClient())
                 {
                     try

@@ -470,6 +470,8 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                     this.barManager = new BarManager();
                     this.barManager.Form = this;
                 }
+
+                this.ShowPopupMenu();
             }
             catch (Exception exception)
             {

@@ -1,0 +1,1 @@
+global using CacheData = GiaNongNghiep.WinClient.Globals.CacheData;
