@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using GiaNongNghiep.WinClient;
+using GiaNongNghiep.WinClient.Globals;
+using Xunit;
+
+namespace GiaNongNghiep.Tests
+{
+    /// <summary>
+    /// Each test gets a fresh copy of the API stand-in on the tests' port (App.config) and a
+    /// signed-in user; XtraMessageBox answers through its test hook and keeps the texts.
+    /// </summary>
+    public abstract class ClientTest : IDisposable
+    {
+        const int Port = 5091;
+        readonly Process _api;
+        protected readonly List<string> Messages = new List<string>();
+        protected DialogResult Answer = DialogResult.Yes;
+        Exception _dialogError;
+
+        protected ClientTest(string username = "admin", string password = "admin123")
+        {
+            string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Api/bin/Debug/net10.0/Api.dll"));
+            _api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls http://127.0.0.1:{Port}") { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; ; i++)
+            {
+                try { new TcpClient("127.0.0.1", Port).Close(); break; }
+                catch (SocketException) when (i < 100) { Thread.Sleep(200); }
+            }
+            XtraMessageBox.TestHook = (text, caption, buttons) => { Messages.Add(text); return Answer; };
+            ClientHelper.TokenKey = string.Empty;
+            if (username != null)
+                Assert.True(Program.SignIn(username, password), string.Join("; ", Messages));
+        }
+
+        protected static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Calls a form's private handler, as its control would.</summary>
+        protected static object Call(object target, string method, params object[] args)
+        {
+            var m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { return m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { target, EventArgs.Empty } : args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        protected static T Get<T>(object target, string field) =>
+            (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
+        /// <summary>Runs act on the modal form of type T once it shows, then closes it.</summary>
+        protected void WhenShown<T>(Action<T> act) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                Application.Idle -= idle;
+                try { act(form); }
+                catch (Exception ex) { _dialogError = ex; }
+                form.Close();
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>Rethrows what failed inside a modal form.</summary>
+        protected void CheckDialog()
+        {
+            if (_dialogError != null) throw new Exception(_dialogError.Message, _dialogError);
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            XtraMessageBox.TestHook = null;
+            _api.Kill();
+            _api.WaitForExit();
+        }
+    }
+}
