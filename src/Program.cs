@@ -35,6 +35,7 @@ namespace GiaNongNghiep.WinClient
                 return false;
             }
 
+            ClientHelper.GetClient(ClientHelper.TokenKey);
             HttpResponseMessage response = ClientHelper.ApiClient.GetAsync("User/GetByUsername/" + username).Result;
             frmMain.UserInfo = response.Content.ReadAsAsync<User>().Result;
             CachedData.LoadData();
