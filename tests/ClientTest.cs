@@ -22,12 +22,19 @@ namespace GiaNongNghiep.Tests
     {
         const int Port = 5091;
         readonly Process _api;
+        readonly TcpListener _lock;
         protected readonly List<string> Messages = new List<string>();
         protected DialogResult Answer = DialogResult.Yes;
         Exception _dialogError;
 
         protected ClientTest(string username = "admin", string password = "admin123")
         {
+            // TEMP (several developers test at once): one test at a time on this machine.
+            for (_lock = new TcpListener(System.Net.IPAddress.Loopback, 5090); ;)
+            {
+                try { _lock.Start(); break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
             string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Api/bin/Debug/net10.0/Api.dll"));
             _api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls http://127.0.0.1:{Port}") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; ; i++)
@@ -88,6 +95,7 @@ namespace GiaNongNghiep.Tests
             XtraMessageBox.TestHook = null;
             _api.Kill();
             _api.WaitForExit();
+            _lock.Stop();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using GiaNongNghiep.WinClient;
 using GiaNongNghiep.WinClient.Globals.CacheData;
 using GiaNongNghiep.WinClient.KyDT;
@@ -18,9 +19,12 @@ namespace GiaNongNghiep.Tests
             Assert.Equal(63, CachedData.DsVungTinh.Count);
 
             var main = Show(new frmMain());
+            foreach (var item in Get<MenuStrip>(main, "menuStrip").Items.Cast<ToolStripItem>().ToList())
+                item.PerformClick();
+            Assert.Equal(7, main.MdiChildren.Select(f => f.GetType()).Distinct().Count());
             main.ShowChildForm(typeof(frmKyDieuTra));
-            main.ShowChildForm(typeof(frmKyDieuTra));
-            Assert.IsType<frmKyDieuTra>(main.MdiChildren.Single());
+            Assert.Equal(7, main.MdiChildren.Length);
+            Assert.Empty(Messages);
         }
     }
 
