@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using GiaNongNghiep.WinClient;
 using GiaNongNghiep.WinClient.Globals;
+using GiaNongNghiep.WinClient.Main;
 using Xunit;
 
 namespace GiaNongNghiep.Tests
@@ -26,6 +27,7 @@ namespace GiaNongNghiep.Tests
         protected readonly List<string> Messages = new List<string>();
         protected DialogResult Answer = DialogResult.Yes;
         Exception _dialogError;
+        readonly List<EventHandler> _waiting = new List<EventHandler>();
 
         protected ClientTest(string username = "admin", string password = "admin123")
         {
@@ -44,6 +46,7 @@ namespace GiaNongNghiep.Tests
             }
             XtraMessageBox.TestHook = (text, caption, buttons) => { Messages.Add(text); return Answer; };
             ClientHelper.TokenKey = string.Empty;
+            frmMain.TinhChon = null;
             if (username != null)
                 Assert.True(Program.SignIn(username, password), string.Join("; ", Messages));
         }
@@ -75,16 +78,22 @@ namespace GiaNongNghiep.Tests
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 Application.Idle -= idle;
+                _waiting.Remove(idle);
                 try { act(form); }
-                catch (Exception ex) { _dialogError = ex; }
+                catch (Exception ex) { _dialogError = _dialogError ?? ex; }
                 form.Close();
             };
+            _waiting.Add(idle);
             Application.Idle += idle;
         }
 
-        /// <summary>Rethrows what failed inside a modal form.</summary>
+        /// <summary>Fails when a modal form never showed; rethrows what failed inside one.</summary>
         protected void CheckDialog()
         {
+            bool allShown = _waiting.Count == 0;
+            _waiting.ForEach(idle => Application.Idle -= idle);
+            _waiting.Clear();
+            Assert.True(allShown, "The dialog did not open.");
             if (_dialogError != null) throw new Exception(_dialogError.Message, _dialogError);
         }
 

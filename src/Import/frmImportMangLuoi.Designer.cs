@@ -59,6 +59,7 @@ namespace GiaNongNghiep.WinClient.Import
             this.lueTinh = new DevExpress.XtraEditors.LookUpEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.btnKiemTraMangLuoi = new DevExpress.XtraEditors.SimpleButton();
+            this.btnView = new DevExpress.XtraEditors.SimpleButton();
             this.btnExport = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.grc)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grv)).BeginInit();
@@ -424,6 +425,15 @@ namespace GiaNongNghiep.WinClient.Import
             this.btnKiemTraMangLuoi.Text = "Kiểm tra";
             this.btnKiemTraMangLuoi.Click += new System.EventHandler(this.btnKiemTraMangLuoi_Click);
             // 
+            // btnView
+            // 
+            this.btnView.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnView.Location = new System.Drawing.Point(950, 51);
+            this.btnView.Name = "btnView";
+            this.btnView.Size = new System.Drawing.Size(80, 35);
+            this.btnView.Text = "Xem";
+            this.btnView.Click += new System.EventHandler(this.btnView_Click);
+            // 
             // btnExport
             // 
             this.btnExport.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnExport.ImageOptions.Image")));
@@ -440,6 +450,7 @@ namespace GiaNongNghiep.WinClient.Import
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1184, 611);
             this.Controls.Add(this.btnExport);
+            this.Controls.Add(this.btnView);
             this.Controls.Add(this.btnKiemTraMangLuoi);
             this.Controls.Add(this.lueTinh);
             this.Controls.Add(this.labelControl3);
@@ -500,6 +511,7 @@ namespace GiaNongNghiep.WinClient.Import
         private DevExpress.XtraEditors.LookUpEdit lueTinh;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.SimpleButton btnKiemTraMangLuoi;
+        private DevExpress.XtraEditors.SimpleButton btnView;
         private DevExpress.XtraEditors.SimpleButton btnExport;
     }
 }

@@ -34,6 +34,7 @@ namespace GiaNongNghiep.WinClient.Import
             this.btnReset = new DevExpress.XtraEditors.SimpleButton();
             this.btnImport = new DevExpress.XtraEditors.SimpleButton();
             this.btnKiemTraMangLuoi = new DevExpress.XtraEditors.SimpleButton();
+            this.btnView = new DevExpress.XtraEditors.SimpleButton();
             this.colThongBaoLoi = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.grc)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grv)).BeginInit();
@@ -235,6 +236,15 @@ namespace GiaNongNghiep.WinClient.Import
             this.btnKiemTraMangLuoi.Text = "Kiểm tra";
             this.btnKiemTraMangLuoi.Click += new System.EventHandler(this.btnKiemTraMangLuoi_Click);
             // 
+            // btnView
+            // 
+            this.btnView.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnView.Location = new System.Drawing.Point(795, 51);
+            this.btnView.Name = "btnView";
+            this.btnView.Size = new System.Drawing.Size(80, 35);
+            this.btnView.Text = "Xem";
+            this.btnView.Click += new System.EventHandler(this.btnView_Click);
+            // 
             // colThongBaoLoi
             // 
             this.colThongBaoLoi.Caption = "MÔ TẢ LỖI";
@@ -250,6 +260,7 @@ namespace GiaNongNghiep.WinClient.Import
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(984, 611);
             this.Controls.Add(this.btnKiemTraMangLuoi);
+            this.Controls.Add(this.btnView);
             this.Controls.Add(this.lueTinh);
             this.Controls.Add(this.labelControl3);
             this.Controls.Add(this.btnSave);
@@ -289,6 +300,7 @@ namespace GiaNongNghiep.WinClient.Import
         private DevExpress.XtraEditors.SimpleButton btnImport;
         private DevExpress.XtraGrid.Columns.GridColumn colMaMatHang;
         private DevExpress.XtraEditors.SimpleButton btnKiemTraMangLuoi;
+        private DevExpress.XtraEditors.SimpleButton btnView;
         private DevExpress.XtraGrid.Columns.GridColumn colThongBaoLoi;
     }
 }

@@ -167,6 +167,9 @@ namespace GiaNongNghiep.WinClient.Import
             if (!CheckDataOnGrid())
                 return;
 
+            if (!CheckStatusKyDieuTra())
+                return;
+
             if (_dataTable != null && _dataTable.Rows.Count > 0)
             {
                 List<DmMangLuoi> list = new List<DmMangLuoi>();
