@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -23,7 +24,6 @@ namespace GiaNongNghiep.Tests
     {
         const int Port = 5091;
         readonly Process _api;
-        readonly TcpListener _lock;
         protected readonly List<string> Messages = new List<string>();
         protected DialogResult Answer = DialogResult.Yes;
         Exception _dialogError;
@@ -31,12 +31,6 @@ namespace GiaNongNghiep.Tests
 
         protected ClientTest(string username = "admin", string password = "admin123")
         {
-            // TEMP (several developers test at once): one test at a time on this machine.
-            for (_lock = new TcpListener(System.Net.IPAddress.Loopback, 5090); ;)
-            {
-                try { _lock.Start(); break; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
             string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Api/bin/Debug/net10.0/Api.dll"));
             _api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls http://127.0.0.1:{Port}") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; ; i++)
@@ -58,16 +52,31 @@ namespace GiaNongNghiep.Tests
             return form;
         }
 
-        /// <summary>Calls a form's private handler, as its control would.</summary>
+        /// <summary>Reads what the server holds now.</summary>
+        protected static T ApiGet<T>(string url)
+        {
+            ClientHelper.GetClient(ClientHelper.TokenKey);
+            return ClientHelper.ApiClient.GetAsync(url).Result.Content.ReadAsAsync<T>().Result;
+        }
+
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+
+        /// <summary>Calls a form's private handler (its own or its base form's), as its control would.</summary>
         protected static object Call(object target, string method, params object[] args)
         {
-            var m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            var t = target.GetType();
+            while (t.GetMethod(method, Members) == null) t = t.BaseType;
+            var m = t.GetMethod(method, Members);
             try { return m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { target, EventArgs.Empty } : args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
-        protected static T Get<T>(object target, string field) =>
-            (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        protected static T Get<T>(object target, string field)
+        {
+            var t = target.GetType();
+            while (t.GetField(field, Members) == null) t = t.BaseType;
+            return (T)t.GetField(field, Members).GetValue(target);
+        }
 
         /// <summary>Runs act on the modal form of type T once it shows, then closes it.</summary>
         protected void WhenShown<T>(Action<T> act) where T : Form
@@ -104,7 +113,6 @@ namespace GiaNongNghiep.Tests
             XtraMessageBox.TestHook = null;
             _api.Kill();
             _api.WaitForExit();
-            _lock.Stop();
         }
     }
 }

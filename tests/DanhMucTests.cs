@@ -17,12 +17,6 @@ namespace GiaNongNghiep.Tests
     /// <summary>Production values, the network import screens and the two list screens.</summary>
     public class DanhMucTests : ClientTest
     {
-        static List<T> ApiGet<T>(string url)
-        {
-            ClientHelper.GetClient(ClientHelper.TokenKey);
-            return ClientHelper.ApiClient.GetAsync(url).Result.Content.ReadAsAsync<List<T>>().Result;
-        }
-
         /// <summary>Copies rows as a spreadsheet does (tab-separated cells, CRLF lines) and pastes them.</summary>
         static void Paste(Form form, params string[] rows)
         {
@@ -77,13 +71,13 @@ namespace GiaNongNghiep.Tests
 
             Call(frm, "btnSave_Click");
             Assert.Equal(new[] { "Lưu dữ liệu thành công !" }, Messages);
-            var saved = ApiGet<Giatrisanxuat>("QuyenSo/GiatrisanxuatGetList/2015");
+            var saved = ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2015");
             Assert.Equal(2 * 71, saved.Count);
             Assert.Equal(2500, saved.Single(g => g.MaMatHang == "01402" && g.ID_Vung == 0).Giatrisx);
             Assert.Equal(4, saved.Single(g => g.MaMatHang == "01402" && g.ID_Vung == 1 && g.MaTinh == "00").Giatrisx);
             Assert.Equal(60, saved.Single(g => g.MaMatHang == "01402" && g.MaTinh == "79").Giatrisx);
             Assert.Equal(6, saved.Single(g => g.MaMatHang == "01402" && g.MaTinh == "79").ID_Vung);
-            Assert.Equal(30, ApiGet<Giatrisanxuat>("QuyenSo/GiatrisanxuatGetList/2020").Count);
+            Assert.Equal(30, ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2020").Count);
         }
 
         [Theory]
@@ -102,7 +96,7 @@ namespace GiaNongNghiep.Tests
 
             Call(frm, "btnSave_Click");
             Assert.Equal(new[] { message }, Messages);
-            Assert.Empty(ApiGet<Giatrisanxuat>("QuyenSo/GiatrisanxuatGetList/2015"));
+            Assert.Empty(ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2015"));
         }
 
         [Theory]
@@ -118,7 +112,7 @@ namespace GiaNongNghiep.Tests
             Call(frm, "btnDelete_Click");
             Assert.Equal(messages, Messages);
             Assert.Equal(gridRows, Get<GridView>(frm, "grv").RowCount);
-            Assert.Equal(left2020, ApiGet<Giatrisanxuat>("QuyenSo/GiatrisanxuatGetList/2020").Count);
+            Assert.Equal(left2020, ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2020").Count);
         }
 
         [Theory]
@@ -166,9 +160,9 @@ namespace GiaNongNghiep.Tests
 
             Assert.Equal(new[] { "Không có dữ liệu LỖI !", "Lưu dữ liệu thành công !" }, Messages);
             Assert.Equal(new[] { "79010001 Hộ bà Lan", "79020001 HTX Tân Nhựt" },
-                ApiGet<DmDiemDieuTra>("DmDiemDieuTra/GetListByTinh/79").Select(d => d.MaDiem + " " + d.TenDiem));
+                ApiGet<List<DmDiemDieuTra>>("DmDiemDieuTra/GetListByTinh/79").Select(d => d.MaDiem + " " + d.TenDiem));
             Assert.Equal(new[] { "79010001 01101001 Lúa tẻ dtv79a", "79010001 01401001 Heo hơi dtv79a", "79020001 01101001 Lúa tẻ dtv79a" },
-                ApiGet<DmMangLuoi>("DmMangLuoi/GetListByTinh/79").Select(m => $"{m.MaDiem} {m.MaMatHang} {m.TenMatHang} {m.Username}"));
+                ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/79").Select(m => $"{m.MaDiem} {m.MaMatHang} {m.TenMatHang} {m.Username}"));
             var grv = Get<GridView>(dm, "grv");
             Assert.Equal(3, grv.RowCount);
             Assert.Equal("Hộ bà Lan", Cell(grv, 0, "TenDiem"));
@@ -201,8 +195,8 @@ namespace GiaNongNghiep.Tests
                 "Mã tỉnh nhập khác mã tỉnh đã chọn, Mã khu vực [0101] không tồn tại, Tài khoản điều tra viên [dtv01a] không tồn tại, ",
             }, marks);
             Assert.Empty(Messages);
-            Assert.Empty(ApiGet<DmDiemDieuTra>("DmDiemDieuTra/GetListByTinh/79"));
-            Assert.Empty(ApiGet<DmMangLuoi>("DmMangLuoi/GetListByTinh/79"));
+            Assert.Empty(ApiGet<List<DmDiemDieuTra>>("DmDiemDieuTra/GetListByTinh/79"));
+            Assert.Empty(ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/79"));
         }
 
         [Theory]
@@ -224,8 +218,8 @@ namespace GiaNongNghiep.Tests
             });
 
             Assert.Equal(new[] { message }, Messages);
-            Assert.Equal(rows, ApiGet<DmMangLuoi>("DmMangLuoi/GetListByTinh/01").Count);
-            Assert.Equal(rows == 15 ? 3 : 4, ApiGet<DmDiemDieuTra>("DmDiemDieuTra/GetListByTinh/01").Count);
+            Assert.Equal(rows, ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/01").Count);
+            Assert.Equal(rows == 15 ? 3 : 4, ApiGet<List<DmDiemDieuTra>>("DmDiemDieuTra/GetListByTinh/01").Count);
         }
 
         // ---------- frmImportMangLuoiUpdate (main menu) ----------
@@ -249,14 +243,14 @@ namespace GiaNongNghiep.Tests
             Call(frm, "btnKiemTraMangLuoi_Click");
             // Hà Nội's latest month (11/2026) is at MỞ SỬA PHIẾU in the seed: the network stays as it is.
             Call(frm, "btnSave_Click");
-            Assert.Contains(ApiGet<DmMangLuoi>("DmMangLuoi/GetListByTinh/01"), m => m.MaDiem == "01010001" && m.MaMatHang == "01201001");
+            Assert.Contains(ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/01"), m => m.MaDiem == "01010001" && m.MaMatHang == "01201001");
             ClientHelper.GetClient(ClientHelper.TokenKey);
             ClientHelper.ApiClient.PutAsJsonAsync("QuanLyKyDieuTra/UpdateKyDieuTra", new QuanLyKyDieuTra { Nam = 2026, Ky = 11, MaTinh = "01", Status = 1 }).Wait();
             Call(frm, "btnSave_Click");
 
             Assert.Equal(new[] { "Không có dữ liệu LỖI !", "Không thể cập nhật mạng lưới do kỳ điều tra này không ở trạng thái [MỞ KỲ ĐIỀU TRA] !", "Lưu dữ liệu thành công !" }, Messages);
             Assert.Equal(0, Get<GridView>(frm, "grv").RowCount);
-            var rows = ApiGet<DmMangLuoi>("DmMangLuoi/GetListByTinh/01");
+            var rows = ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/01");
             Assert.Equal(15, rows.Count);
             Assert.Equal("dtv01b", rows.Single(m => m.MaDiem == "01020001" && m.MaMatHang == "01101001").Username);
             Assert.DoesNotContain(rows, m => m.MaDiem == "01010001" && m.MaMatHang == "01201001");
@@ -288,7 +282,7 @@ namespace GiaNongNghiep.Tests
                 "Mã điểm không tồn tại, Mã sản phẩm phải đủ 8 ký tự, ",
             }, Enumerable.Range(0, grv.RowCount).Select(r => Cell(grv, r, "ThongBaoLoi")));
             Assert.Empty(Messages);
-            var rows = ApiGet<DmMangLuoi>("DmMangLuoi/GetListByTinh/01");
+            var rows = ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/01");
             Assert.Equal(15, rows.Count);
             Assert.Equal("Ngô hạt khô", rows.Single(m => m.MaDiem == "01010002" && m.MaMatHang == "01102001").TenMatHang);
         }

@@ -18,12 +18,6 @@ namespace GiaNongNghiep.Tests
     /// <summary>Survey months (frmKyDieuTra) and the forms under them: statistics, items, price edit.</summary>
     public class KyDieuTraTests : ClientTest
     {
-        static T Api<T>(string url)
-        {
-            ClientHelper.GetClient(ClientHelper.TokenKey);
-            return ClientHelper.ApiClient.GetAsync(url).Result.Content.ReadAsAsync<T>().Result;
-        }
-
         static frmKyDieuTra OpenKy(string nam, string ky, string tinh)
         {
             var f = Show(new frmKyDieuTra());
@@ -46,7 +40,7 @@ namespace GiaNongNghiep.Tests
         // The items of point 01010001 in 2026/ky, then a double-click on item row; act runs on the edit dialog.
         frmCtPhieuDieuTra EditItem(string ky, int row, Action<frmCtPhieuDieuTra_SuaGia> act)
         {
-            var phieu = Api<List<PhieuDieuTra>>($"PhieuDieuTra/GetListByTinh/2026/{ky}/01").First(p => p.MaDiem == "01010001");
+            var phieu = ApiGet<List<PhieuDieuTra>>($"PhieuDieuTra/GetListByTinh/2026/{ky}/01").First(p => p.MaDiem == "01010001");
             var ct = Show(new frmCtPhieuDieuTra(phieu));
             WhenShown(act);
             Get<GridView>(ct, "grv").PerformDoubleClick(row);
@@ -87,9 +81,9 @@ namespace GiaNongNghiep.Tests
             Assert.Equal(0, Convert.ToInt32(grv.GetRowCellValue(0, "TongSoPhieuDaDieuTra")));
             Assert.Equal("Hoàn thành: 0", Get<LabelControl>(f, "lblHoanThanh").Text);
 
-            var phieus = Api<List<PhieuDieuTra>>("PhieuDieuTra/GetListByTinh/2026/12/01");
+            var phieus = ApiGet<List<PhieuDieuTra>>("PhieuDieuTra/GetListByTinh/2026/12/01");
             Assert.Equal(new[] { "01010001", "01010002", "01020001" }, phieus.Select(p => p.MaDiem));
-            var items = Api<List<PhieuDieuTraChiTiet>>("PhieuDieuTraChiTiet/GetListByPhieu/2026/12/01010001");
+            var items = ApiGet<List<PhieuDieuTraChiTiet>>("PhieuDieuTraChiTiet/GetListByPhieu/2026/12/01010001");
             Assert.Equal(5, items.Count);
             Assert.Equal(8200m, items.Single(i => i.MaMatHang == "01101001").GiaKyTruoc);
         }
@@ -104,7 +98,7 @@ namespace GiaNongNghiep.Tests
             Call(f, "btnSave_Click");
 
             Assert.Equal(new[] { $"Có chắc chắn muốn mở điều tra THÁNG = 11, NĂM = 2026 cho {tenTinh} không ?", "Tháng 11 năm 2026 của Hà Nội đã được mở !" }, Messages);
-            Assert.Single(Api<List<QuanLyKyDieuTra>>("QuanLyKyDieuTra/GetListByNKT/2026/11/-1"));
+            Assert.Single(ApiGet<List<QuanLyKyDieuTra>>("QuanLyKyDieuTra/GetListByNKT/2026/11/-1"));
         }
 
         [Fact]
@@ -117,7 +111,7 @@ namespace GiaNongNghiep.Tests
 
             Assert.Equal(new[] { "Có chắc chắn muốn MỞ SỬA PHIẾU THÁNG = 10, NĂM = 2026 cho tỉnh 01 - Hà Nội không ?", "MỞ SỬA PHIẾU thành công !" }, Messages);
             Assert.Equal("MỞ SỬA PHIẾU", Get<GridView>(f, "grv").GetRowCellValue(0, "StatusU"));
-            Assert.Equal((byte)3, Api<QuanLyKyDieuTra>("QuanLyKyDieuTra/GetStatusKyDieuTra/2026/10/01").Status);
+            Assert.Equal((byte)3, ApiGet<QuanLyKyDieuTra>("QuanLyKyDieuTra/GetStatusKyDieuTra/2026/10/01").Status);
         }
 
         // No year chosen: Xem and "Mở tháng điều tra" both stop before asking the server.
@@ -131,7 +125,7 @@ namespace GiaNongNghiep.Tests
 
             Assert.Equal(new[] { "Chưa chọn năm điều tra !" }, Messages);
             Assert.Equal(0, Get<GridView>(f, "grv").RowCount);
-            Assert.Empty(Api<List<QuanLyKyDieuTra>>("QuanLyKyDieuTra/GetListByNKT/2026/12/01"));
+            Assert.Empty(ApiGet<List<QuanLyKyDieuTra>>("QuanLyKyDieuTra/GetListByNKT/2026/12/01"));
         }
 
         [Fact]
@@ -189,8 +183,8 @@ namespace GiaNongNghiep.Tests
 
             Assert.Equal(new[] { "Sửa giá sản phẩm thành công !" }, Messages);
             Assert.Equal(8500m, Get<GridView>(ct, "grv").GetRowCellValue(0, "GiaKyNay"));
-            Assert.Equal(8500m, Api<PhieuDieuTraChiTiet>("PhieuDieuTraChiTiet/GetDetail/2026/11/01010001/01101001").GiaKyNay);
-            var h = Api<List<PhieuDieuTraHistory>>("PhieuDieuTraHistory/GetListByPhieu/2026/11/01010001").Single();
+            Assert.Equal(8500m, ApiGet<PhieuDieuTraChiTiet>("PhieuDieuTraChiTiet/GetDetail/2026/11/01010001/01101001").GiaKyNay);
+            var h = ApiGet<List<PhieuDieuTraHistory>>("PhieuDieuTraHistory/GetListByPhieu/2026/11/01010001").Single();
             Assert.Equal("01101001", h.MaMatHang);
             Assert.Equal("admin", h.CreatedBy);
             Assert.Equal($"Sửa giá: mã sản phẩm = 01101001, mã điểm = 01010001, giá cũ = {8000m:n2}, giá mới = {8500m:n2}", h.GhiChu);
@@ -210,7 +204,7 @@ namespace GiaNongNghiep.Tests
             });
 
             Assert.Equal(new[] { "Sửa giá sản phẩm thành công !" }, Messages);
-            var item = Api<PhieuDieuTraChiTiet>("PhieuDieuTraChiTiet/GetDetail/2026/11/01010001/01101002");
+            var item = ApiGet<PhieuDieuTraChiTiet>("PhieuDieuTraChiTiet/GetDetail/2026/11/01010001/01101002");
             Assert.Equal((byte)3, item.Case);
             Assert.Null(item.GiaKyNay);
             Assert.Equal("GTE", item.MaMatHangTT);
@@ -225,7 +219,7 @@ namespace GiaNongNghiep.Tests
         [InlineData("10", "8500", "Không thể sửa phiếu do kỳ điều tra này không ở trạng thái [MỞ SỬA PHIẾU] !")]
         public void SuaGia_IsRefused(string ky, string gia, string message)
         {
-            var before = Api<PhieuDieuTraChiTiet>($"PhieuDieuTraChiTiet/GetDetail/2026/{ky}/01010001/01101001").GiaKyNay;
+            var before = ApiGet<PhieuDieuTraChiTiet>($"PhieuDieuTraChiTiet/GetDetail/2026/{ky}/01010001/01101001").GiaKyNay;
             EditItem(ky, 0, s =>
             {
                 Get<TextEdit>(s, "txtGiaKyNay").Text = gia;
@@ -234,8 +228,8 @@ namespace GiaNongNghiep.Tests
             });
 
             Assert.Equal(new[] { message }, Messages);
-            Assert.Equal(before, Api<PhieuDieuTraChiTiet>($"PhieuDieuTraChiTiet/GetDetail/2026/{ky}/01010001/01101001").GiaKyNay);
-            Assert.Empty(Api<List<PhieuDieuTraHistory>>($"PhieuDieuTraHistory/GetListByPhieu/2026/{ky}/01010001"));
+            Assert.Equal(before, ApiGet<PhieuDieuTraChiTiet>($"PhieuDieuTraChiTiet/GetDetail/2026/{ky}/01010001/01101001").GiaKyNay);
+            Assert.Empty(ApiGet<List<PhieuDieuTraHistory>>($"PhieuDieuTraHistory/GetListByPhieu/2026/{ky}/01010001"));
         }
     }
 

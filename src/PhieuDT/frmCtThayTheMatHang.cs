@@ -15,6 +15,9 @@ namespace GiaNongNghiep.WinClient.PhieuDT
         private short _nam;
         private byte _ky;
         private string _maTinh;
+        private byte _case = 4;
+        private string _route = "PhieuDieuTra/ThayThe";
+        private string _action = "thay thế";
 
         /// <summary>
         /// Lists the province's items approved for replacement (case 4); the ticked ones are replaced.
@@ -28,6 +31,18 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             _maTinh = maTinh;
         }
 
+        /// <summary>
+        /// The same list for items of another case, whose ticked ones are posted to another route
+        /// (frmCtHuyThayTheMatHang).
+        /// </summary>
+        protected frmCtThayTheMatHang(frmGiaDieuTra frm, short nam, byte ky, string maTinh, byte caseId, string route, string action)
+            : this(frm, nam, ky, maTinh)
+        {
+            _case = caseId;
+            _route = route;
+            _action = action;
+        }
+
         private void frmCtThayTheMatHang_Load(object sender, EventArgs e)
         {
             LoadData();
@@ -39,11 +54,11 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 return;
 
             ClientHelper.GetClient(ClientHelper.TokenKey);
-            HttpResponseMessage response = ClientHelper.ApiClient.GetAsync($"PhieuDieuTraChiTiet/GetListByTinh/{_nam}/{_ky}/{_maTinh}/4").Result;
+            HttpResponseMessage response = ClientHelper.ApiClient.GetAsync($"PhieuDieuTraChiTiet/GetListByTinh/{_nam}/{_ky}/{_maTinh}/{_case}").Result;
             if (response.IsSuccessStatusCode)
             {
                 var list = response.Content.ReadAsAsync<List<PhieuDieuTraChiTiet>>().Result;
-                // The tick column starts cleared: only the rows the user ticks are replaced.
+                // The tick column starts cleared: only the rows the user ticks are sent.
                 list.ForEach(x => x.DuyetThayThe = false);
                 grc.DataSource = list;
             }
@@ -74,19 +89,19 @@ namespace GiaNongNghiep.WinClient.PhieuDT
 
             if (source.Count == 0)
             {
-                XtraMessageBox.Show("Chưa chọn sản phẩm thay thế !", "Thông báo");
+                XtraMessageBox.Show("Chưa chọn sản phẩm " + _action + " !", "Thông báo");
             }
-            else if (XtraMessageBox.Show("Có chắc chắn muốn THAY THẾ tất cả sản phẩm đã chọn không ?", "Thông báo",
+            else if (XtraMessageBox.Show("Có chắc chắn muốn " + _action.ToUpper() + " tất cả sản phẩm đã chọn không ?", "Thông báo",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 if (ClientHelper.TokenKey == string.Empty)
                     return;
 
                 ClientHelper.GetClient(ClientHelper.TokenKey);
-                HttpResponseMessage response = ClientHelper.ApiClient.PostAsJsonAsync("PhieuDieuTra/ThayThe", source).Result;
+                HttpResponseMessage response = ClientHelper.ApiClient.PostAsJsonAsync(_route, source).Result;
                 if (response.IsSuccessStatusCode)
                 {
-                    XtraMessageBox.Show("Thay thế sản phẩm thành công !", "Thông báo");
+                    XtraMessageBox.Show(char.ToUpper(_action[0]) + _action.Substring(1) + " sản phẩm thành công !", "Thông báo");
                     LoadData();
                 }
                 else
