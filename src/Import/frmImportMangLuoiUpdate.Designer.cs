@@ -238,8 +238,7 @@ namespace GiaNongNghiep.WinClient.Import
             // 
             // btnView
             // 
-            this.btnView.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnView.Location = new System.Drawing.Point(795, 51);
+            this.btnView.Location = new System.Drawing.Point(287, 51);
             this.btnView.Name = "btnView";
             this.btnView.Size = new System.Drawing.Size(80, 35);
             this.btnView.Text = "Xem";

@@ -1,5 +1,5 @@
 // Stand-in for the program's web API (the server GiaNongNghiep.WinClient talks to): an ASP.NET Core
-// minimal API over in-memory data loaded from seed.json at start (or the file given by --seed PATH).
+// minimal API over in-memory data loaded from seed.json at start.
 // Start: dotnet run --project stubs/Api -- --urls http://127.0.0.1:5080
 // Routes live under /api/ (the client's ApiUrl ends in /api/); all but POST api/Token need
 // "Authorization: Bearer <token>". Errors answer 400/404 with {"Message": "..."}.
@@ -13,7 +13,7 @@ builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
 builder.Services.ConfigureHttpJsonOptions(o => Json.Configure(o.SerializerOptions));
 var app = builder.Build();
 
-var S = Store.Load(builder.Configuration["seed"] ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
+var S = Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
 var gate = new SemaphoreSlim(1);
 
 static Task WriteJson(HttpContext c, int code, object body)
