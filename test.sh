@@ -4,7 +4,9 @@ set -uo pipefail
 cd "$(dirname "$0")"
 ./build.sh || exit 1
 runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+rm -f tests/bin/results.xml
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/GiaNongNghiep.Tests.dll -parallel none -noshadow -xml tests/bin/results.xml
+ran=$?
 python3 - <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
@@ -15,3 +17,4 @@ except Exception:
 print(f"{passed} passed, {failed} failed")
 sys.exit(0 if total and not failed and passed else 1)
 PY
+[ $? -eq 0 ] && [ $ran -eq 0 ]
