@@ -90,7 +90,6 @@ namespace DevExpress.XtraBars
 
         public PopupMenu(BarManager manager) { Manager = manager; }
         public BarManager Manager { get; }
-        public ReadOnlyCollection<BarItemLink> ItemLinks => links.AsReadOnly();
 
         public BarItemLink AddItem(BarItem item) { var link = new BarItemLink(item); links.Add(link); return link; }
 

@@ -521,7 +521,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public object GetSelectedDataRow() { int i = Properties.IndexOf(editValue); return i < 0 ? null : Properties.Rows[i]; }
 
         protected override void RefreshBox()
         {

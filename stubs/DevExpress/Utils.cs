@@ -247,19 +247,11 @@ namespace DevExpress.Images
 namespace DevExpress.XtraSplashScreen
 {
     // Only named by a using in src.
-    public static class SplashScreenManager
-    {
-        static Utils.WaitDialogForm current;
-        public static void ShowDefaultWaitForm(string caption, string description) { CloseForm(); current = new Utils.WaitDialogForm(caption, description); }
-        public static void CloseForm() { current?.Dispose(); current = null; }
-    }
+    public static class SplashScreenManager { }
 }
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     // Only named by a using in src.
-    public class DXErrorProvider : ErrorProvider
-    {
-        public void ClearErrors() => Clear();
-    }
+    public class DXErrorProvider : ErrorProvider { }
 }
