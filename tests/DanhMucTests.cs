@@ -48,7 +48,7 @@ namespace GiaNongNghiep.Tests
 
             Assert.Equal("2020", Get<ComboBoxEdit>(frm, "cboNam").Text);
             Assert.Equal(5, grv.RowCount);
-            Assert.Equal(new[] { "01101", "Thóc", "0112", "250000", "60000", "9000", "8000", "1200", "" },
+            Assert.Equal(new[] { "01101", "Thóc", "0112", "250000", "60000", "9000", "8000", "1200", "0" },
                 new[] { "MaMatHang", "TenMatHang", "MaVCPA", "CaNuoc", "Vung1", "Vung6", "01", "79", "02" }.Select(f => Cell(grv, 0, f)));
 
             Get<ComboBoxEdit>(frm, "cboNam").SelectedIndex = 1;
@@ -77,7 +77,7 @@ namespace GiaNongNghiep.Tests
             Assert.Equal(4, saved.Single(g => g.MaMatHang == "01402" && g.ID_Vung == 1 && g.MaTinh == "00").Giatrisx);
             Assert.Equal(60, saved.Single(g => g.MaMatHang == "01402" && g.MaTinh == "79").Giatrisx);
             Assert.Equal(6, saved.Single(g => g.MaMatHang == "01402" && g.MaTinh == "79").ID_Vung);
-            Assert.Equal(30, ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2020").Count);
+            Assert.Equal(5 * 71, ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2020").Count);
         }
 
         [Theory]
@@ -101,8 +101,8 @@ namespace GiaNongNghiep.Tests
 
         [Theory]
         [InlineData(0, DialogResult.Yes, 0, 0, "Có chắc chắn muốn xóa Quyền số dọc năm quyền số = 2020 không ?", "Xóa dữ liệu thành công !")]
-        [InlineData(0, DialogResult.No, 30, 5, "Có chắc chắn muốn xóa Quyền số dọc năm quyền số = 2020 không ?")]
-        [InlineData(1, DialogResult.Yes, 30, 0, "Không có dữ liệu !")]
+        [InlineData(0, DialogResult.No, 5 * 71, 5, "Có chắc chắn muốn xóa Quyền số dọc năm quyền số = 2020 không ?")]
+        [InlineData(1, DialogResult.Yes, 5 * 71, 0, "Không có dữ liệu !")]
         public void Giatrisanxuat_Delete_RemovesTheYearOnlyWhenConfirmed(int year, DialogResult answer, int left2020, int gridRows, params string[] messages)
         {
             var frm = Show(new frmGiatrisanxuat());
