@@ -80,6 +80,39 @@ namespace GiaNongNghiep.Tests
             Assert.Equal(5 * 71, ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2020").Count);
         }
 
+        [Fact]
+        public void Giatrisanxuat_PasteWithABlankOrTextValue_LeavesThoseCellsEmpty_AndSaveSkipsThem()
+        {
+            var frm = Show(new frmGiatrisanxuat());
+            Get<ComboBoxEdit>(frm, "cboNam").SelectedIndex = 1;
+            Paste(frm, GtsxRow("01101").Replace("\t4\t", "\t\t").Replace("\t11\t", "\tkhông có\t"));
+            var grv = Get<GridView>(frm, "grv");
+            Assert.Equal(new[] { "", "5", "" }, new[] { "Vung1", "Vung2", "01" }.Select(f => Cell(grv, 0, f)));
+
+            Call(frm, "btnSave_Click");
+            Assert.Equal(new[] { "Lưu dữ liệu thành công !" }, Messages);
+            var saved = ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2015");
+            Assert.Equal(69, saved.Count);
+            Assert.DoesNotContain(saved, g => g.MaTinh == "01" || (g.ID_Vung == 1 && g.MaTinh == "00"));
+        }
+
+        // The session ran out while the year was chosen: neither its list nor its values loaded.
+        [Fact]
+        public void Giatrisanxuat_PasteAfterTheYearFailedToLoad_ShowsTheRows_AndSaveFindsNoCatalog()
+        {
+            var frm = Show(new frmGiatrisanxuat());
+            string token = ClientHelper.TokenKey;
+            ClientHelper.TokenKey = "het-han";
+            Get<ComboBoxEdit>(frm, "cboNam").SelectedIndex = 1;
+            ClientHelper.TokenKey = token;
+            Paste(frm, GtsxRow("01101"));
+            Assert.Equal(1, Get<GridView>(frm, "grv").RowCount);
+
+            Call(frm, "btnSave_Click");
+            Assert.Equal("Tại dòng có STT= 1 : Mã nhóm sản phẩm không tồn tại trong danh mục !", Messages.Last());
+            Assert.Empty(ApiGet<List<Giatrisanxuat>>("QuyenSo/GiatrisanxuatGetList/2015"));
+        }
+
         [Theory]
         [InlineData("Tại dòng có STT= 1 : Mã nhóm sản phẩm phải ít hơn 8 ký tự !", "1000", "01101001")]
         [InlineData("Tại dòng có STT= 1 : Mã nhóm sản phẩm không tồn tại trong danh mục !", "1000", "01999")]
@@ -199,6 +232,43 @@ namespace GiaNongNghiep.Tests
             Assert.Empty(ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/79"));
         }
 
+        [Fact]
+        public void ImportMangLuoi_LoaiHinhThatIsNoNumber_IsMarked_AndSaveSendsNothing()
+        {
+            string mark = null;
+            ImportFromDmMangLuoi("79", frm =>
+            {
+                Paste(frm, Ml("79", "7901", "Hộ bà Lan", "Củ Chi", "dtv79a", "01101001", "Lúa tẻ").Replace("\t1\t", "\tchợ\t"));
+                Call(frm, "btnSave_Click");
+                mark = Cell(Get<GridView>(frm, "grv"), 0, "ThongBaoLoi");
+            });
+
+            Assert.Equal("Loại hình điểm điều tra phải là số, Mã sản phẩm này phải có ít nhất ở 3 điểm điều tra, ", mark);
+            Assert.Empty(ApiGet<List<DmDiemDieuTra>>("DmDiemDieuTra/GetListByTinh/79"));
+        }
+
+        // A paste of nothing adds no row; a paste while the session has run out leaves no product list.
+        [Fact]
+        public void ImportMangLuoi_PasteOfNothing_ThenWithoutTheProductList_ChecksEachCodeAsUnknown()
+        {
+            string mark = null;
+            ImportFromDmMangLuoi("79", frm =>
+            {
+                Clipboard.SetImage(new System.Drawing.Bitmap(1, 1));
+                Call(frm, "btnImport_Click");
+                Assert.Equal(0, Get<GridView>(frm, "grv").RowCount);
+                string token = ClientHelper.TokenKey;
+                ClientHelper.TokenKey = "het-han";
+                Paste(frm, Ml("79", "7901", "Hộ bà Lan", "Củ Chi", "dtv79a", "01101001", "Lúa tẻ"));
+                ClientHelper.TokenKey = token;
+                Call(frm, "btnKiemTraMangLuoi_Click");
+                mark = Cell(Get<GridView>(frm, "grv"), 0, "ThongBaoLoi");
+            });
+
+            Assert.Equal("Mã sản phẩm không có trong danh mục, Mã sản phẩm này phải có ít nhất ở 3 điểm điều tra, ", mark);
+            Assert.Single(Messages);
+        }
+
         [Theory]
         [InlineData(3, "Không thể cập nhật mạng lưới do kỳ điều tra này không ở trạng thái [MỞ KỲ ĐIỀU TRA] !", 15)]
         [InlineData(1, "Lưu dữ liệu thành công !", 17)]
@@ -285,6 +355,20 @@ namespace GiaNongNghiep.Tests
             var rows = ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/01");
             Assert.Equal(15, rows.Count);
             Assert.Equal("Ngô hạt khô", rows.Single(m => m.MaDiem == "01010002" && m.MaMatHang == "01102001").TenMatHang);
+        }
+
+        [Fact]
+        public void ImportMangLuoiUpdate_SaveRefusedByTheServer_KeepsThePastedRows()
+        {
+            ClientHelper.GetClient(ClientHelper.TokenKey);
+            ClientHelper.ApiClient.PutAsJsonAsync("QuanLyKyDieuTra/UpdateKyDieuTra", new QuanLyKyDieuTra { Nam = 2026, Ky = 11, MaTinh = "01", Status = 1 }).Wait();
+            var frm = ShowUpdate(ShowMain(), "01");
+            Paste(frm, "1\t01020001\t01101001\tThóc tẻ thường", "1\t01020001\t01101001\tThóc tẻ thường");
+            Call(frm, "btnSave_Click");
+
+            Assert.Equal(new[] { "Dòng 2 (điểm [01020001], sản phẩm [01101001]): sản phẩm đã có trong mạng lưới !" }, Messages);
+            Assert.Equal(2, Get<GridView>(frm, "grv").RowCount);
+            Assert.Equal(15, ApiGet<List<DmMangLuoi>>("DmMangLuoi/GetListByTinh/01").Count);
         }
 
         [Fact]

@@ -145,6 +145,23 @@ namespace GiaNongNghiep.Tests
             Assert.Equal(2, StoredKeys(11, 3).Length);
         }
 
+        // Another user approved the item meanwhile: the server refuses and the grid is emptied.
+        [Fact]
+        public void DuyetTT_AgainAfterARefusedApproval_SaysNothingIsTicked()
+        {
+            Open();
+            Tick("chkThayThe");
+            grv.SetRowCellValue(0, Get<GridColumn>(form, "colDuyetThayThe"), true);
+            ClientHelper.GetClient(ClientHelper.TokenKey);
+            var item = new PhieuDieuTraChiTiet { Nam = 2026, Ky = 11, MaDiem = "01010001", MaMatHang = "01402002", Case = 4 };
+            Assert.True(ClientHelper.ApiClient.PutAsJsonAsync("PhieuDieuTraChiTiet", new[] { item }).Result.IsSuccessStatusCode);
+            Call(form, "btnDuyetTT_Click");
+            Call(form, "btnDuyetTT_Click");
+
+            Assert.Equal(new[] { "Có chắc chắn muốn DUYỆT THAY THẾ tất cả sản phẩm đã chọn không ?",
+                "Sản phẩm [01402002] của điểm [01010001] không ở trường hợp [Thay thế] !", "Chưa chọn sản phẩm duyệt thay thế !" }, Messages);
+        }
+
         [Fact]
         public void Menu_ChonSanPhamThayThe_ReplacesTheTickedCase4Item()
         {
@@ -207,6 +224,18 @@ namespace GiaNongNghiep.Tests
             Assert.Equal(new[] { message }, Messages);
             Assert.Single(StoredKeys(11, 4));
             Assert.Single(StoredKeys(11, 5));
+        }
+
+        // "[Tất cả]" provinces: the dialogs, which need one province, are not offered.
+        [Fact]
+        public void Menu_ForAllProvinces_OffersNoDialog()
+        {
+            Open();
+            Get<LookUpEdit>(form, "lueTinh").EditValue = null;
+            Call(form, "btnView_Click");
+            Call(form, "grv_PopupMenuShowing", grv, null);
+
+            Assert.Equal(new[] { false, false }, Get<BarManager>(form, "barManager").Items.Select(i => i.Enabled));
         }
     }
 

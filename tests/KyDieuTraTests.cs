@@ -212,6 +212,18 @@ namespace GiaNongNghiep.Tests
             Assert.Equal(9000m, item.GiaTT);
         }
 
+        // The items of a month just opened have no case yet.
+        [Fact]
+        public void SuaGia_ItemOfANewMonth_OpensWithNoCaseChosen()
+        {
+            Call(OpenKy("2026", "12", "01"), "btnSave_Click");
+            EditItem("12", 0, s =>
+            {
+                Assert.Equal("01101001", Get<TextEdit>(s, "txtMaMatHang").Text);
+                Assert.Equal(-1, Get<ComboBoxEdit>(s, "cboCase").SelectedIndex);
+            });
+        }
+
         // Refused saves leave the item and its history as they were: case 1 with no price, and a
         // month not at "MỞ SỬA PHIẾU" (2026/10 is KHÓA TH BIỂU).
         [Theory]
@@ -257,6 +269,20 @@ namespace GiaNongNghiep.Tests
             var shown = Get<BarManager>(f, "barManager").Items.Where(i => i.Visibility != BarItemVisibility.Never).ToList();
             Assert.Equal(visible, string.Join("|", shown.Select(i => i.Caption)));
             Assert.All(shown, i => Assert.Equal(enabled, i.Enabled));
+        }
+
+        [Fact]
+        public void Menu_Role3AfterLamLai_DisablesItsItems()
+        {
+            Assert.True(Program.SignIn("gstinh01", "gstinh123"));
+            var f = Show(new frmKyDieuTra());
+            Get<ComboBoxEdit>(f, "cboNam").EditValue = "2026";
+            Get<ComboBoxEdit>(f, "cboKy").EditValue = "11";
+            Call(f, "btnView_Click");
+            Call(f, "btnReset_Click");
+            Call(f, "grv_PopupMenuShowing", Get<GridView>(f, "grv"), null);
+
+            Assert.Equal(new[] { false, false }, Get<BarManager>(f, "barManager").Items.Where(i => i.Visibility != BarItemVisibility.Never).Select(i => i.Enabled));
         }
     }
 }

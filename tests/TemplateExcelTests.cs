@@ -11,6 +11,7 @@ namespace GiaNongNghiep.Tests
         [Fact]
         public void FillReport_FillsEveryRow_TheSingleValue_AndWidensTheTable()
         {
+            // A range of one cell (D1) grows downward too; a range's column with an empty header (C) stays blank.
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             string template = Path.Combine(dir, "template.xlsx"), output = Path.Combine(dir, "out.xlsx");
@@ -22,8 +23,10 @@ namespace GiaNongNghiep.Tests
                 ws.Cells["B2"].Value = "Gia";
                 ws.Cells["A3"].Value = "%Rows.Ma%";
                 ws.Cells["B3"].Value = "%Rows.Gia%";
+                ws.Cells["D1"].Value = "%Ma.Ma%";
                 ws.Tables.Add(ws.Cells["A2:B3"], "tblRows");
-                p.Workbook.Names.Add("Rows", ws.Cells["A3:B3"]);
+                p.Workbook.Names.Add("Rows", ws.Cells["A3:C3"]);
+                p.Workbook.Names.Add("Ma", ws.Cells["D1"]);
                 p.SaveAs(new FileInfo(template));
             }
             var data = new DataSet();
@@ -36,6 +39,10 @@ namespace GiaNongNghiep.Tests
             rows.Rows.Add("01101001", 10m);
             rows.Rows.Add("01101002", 20m);
             rows.Rows.Add("01101003", 30m);
+            var ma = data.Tables.Add("Ma");
+            ma.Columns.Add("Ma");
+            ma.Rows.Add("01101");
+            ma.Rows.Add("01102");
 
             TemplateExcel.FillReport(output, template, data);
 
@@ -46,6 +53,8 @@ namespace GiaNongNghiep.Tests
                 Assert.Equal("01101003", ws.Cells["A5"].Value);
                 Assert.Equal(30m, System.Convert.ToDecimal(ws.Cells["B5"].Value));
                 Assert.Equal("A2:B5", ws.Tables["tblRows"].Address.Address);
+                Assert.Null(ws.Cells["C4"].Value);
+                Assert.Equal(new object[] { "01101", "01102" }, new[] { ws.Cells["D1"].Value, ws.Cells["D2"].Value });
             }
         }
     }

@@ -81,8 +81,9 @@ namespace GiaNongNghiep.WinClient.BaoCao
             int[] column_styles = new int[n.Columns];
             for (int i = 0; i < n.Columns; i++)
             {
-                // The first row of the range holds the placeholders; "%T.Col%" gives column "Col".
-                column_names[i] = (n.Value as object[,])[0, i].ToString().Replace(deliminator[0], "").Replace(deliminator[1], "");
+                // The first row of the range holds the placeholders; "%T.Col%" gives column "Col",
+                // and an empty cell gives no column.
+                column_names[i] = (ws.Cells[j, n.Start.Column + i].Value + "").Replace(deliminator[0], "").Replace(deliminator[1], "");
                 if (column_names[i].Contains("."))
                     column_names[i] = column_names[i].Split('.')[1];
                 // Each column's style is taken from the template row and reapplied to every data

@@ -90,7 +90,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
             }
             ClientHelper.GetClient(ClientHelper.TokenKey);
             // On failure _list_mathang is set to null. LoadData, FillDataToColumns and
-            // CheckDataOnGrid all iterate over it.
+            // CheckDataOnGrid then find no product in it.
             HttpResponseMessage response = ClientHelper.ApiClient.GetAsync("DmMatHangByCapGetList/5/" + cboNam.EditValue).Result;
             if (response.IsSuccessStatusCode)
             {
@@ -220,7 +220,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                     // Rows come only from the catalog. A saved value whose MaMatHang is not in
                     // _list_mathang is dropped, and the grid stays empty when the server returns
                     // no values for the year.
-                    foreach (DmMatHang matHang in _list_mathang)
+                    foreach (DmMatHang matHang in _list_mathang ?? new List<DmMatHang>())
                     {
                         DataRow dr = _dataTable.NewRow();
                         dr["MaMatHang"] = matHang.MaMatHang;
@@ -327,6 +327,9 @@ namespace GiaNongNghiep.WinClient.DanhMuc
             for (int i = 0; i < stringArr.Length; i++)
             {
                 if (i >= _dataTable.Columns.Count) break;
+                // A blank or non-numeric value cell stays empty.
+                double value;
+                if (_dataTable.Columns[i].DataType == typeof(double) && !double.TryParse(stringArr[i].Trim(), out value)) continue;
                 newRow[i] = stringArr[i].Trim();
             }
             _dataTable.Rows.Add(newRow);
@@ -345,7 +348,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
         {
             foreach (DataRow dr in _dataTable.Rows)
             {
-                foreach (DmMatHang matHang in _list_mathang)
+                foreach (DmMatHang matHang in _list_mathang ?? new List<DmMatHang>())
                 {
                     // Overwrites the pasted name and VCPA code with the catalog values. A code
                     // that is not in the catalog keeps whatever was pasted.
@@ -391,7 +394,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                     grv.ShowEditor();
                     return false;
                 }
-                else if (dr["MaMatHang"].ToString().Trim().Length == 8)
+                else if (dr["MaMatHang"].ToString().Trim().Length >= 8)
                 {
                     XtraMessageBox.Show("Tại dòng có STT= " + (idx + 1) + " : Mã nhóm sản phẩm phải ít hơn " + 8.ToString() + " ký tự !", "Thông báo");
                     grc.Select();
@@ -401,7 +404,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                     return false;
                 }
                 bool found = false;
-                foreach (DmMatHang matHang in _list_mathang)
+                foreach (DmMatHang matHang in _list_mathang ?? new List<DmMatHang>())
                 {
                     if (dr["MaMatHang"].ToString().Trim() == matHang.MaMatHang.Trim())
                     {
@@ -451,11 +454,12 @@ namespace GiaNongNghiep.WinClient.DanhMuc
         private void btnImport_Click(object sender, EventArgs e)
         {
             if (!CheckData()) return;
-            // Clears the table first so a paste replaces the grid rather than adding to it.
-            // _dataTable must already exist, which happens once LoadData has succeeded for a year.
-            _dataTable.Clear();
+            // Clears the table first so a paste replaces the grid rather than adding to it. The
+            // table is made here when no year has loaded yet, and the grid shows it either way.
+            if (_dataTable == null) InitDataTable(); else _dataTable.Clear();
             ImportData();
             FillDataToColumns();
+            grc.DataSource = _dataTable;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -465,8 +469,9 @@ namespace GiaNongNghiep.WinClient.DanhMuc
             if (!CheckData()) { dlg.Dispose(); return; }
             if (!CheckDataOnGrid()) { dlg.Dispose(); return; }
 
-            // One record is built per product per value column, so 10 products give 10 × (1 + 7 +
-            // 63) = 710 records when every province column finds its STT_Tinh.
+            // One record is built per product per filled value column, so 10 products give 10 × (1 +
+            // 7 + 63) = 710 records when every cell is filled and every province column finds its
+            // STT_Tinh.
             List<Giatrisanxuat> lst = new List<Giatrisanxuat>();
             List<DmVungTinh> lstVungTinh = CacheData.CachedData.DsVungTinh;
             for (int r = 0; r < _dataTable.Rows.Count; r++)
@@ -477,6 +482,8 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                 // columns.
                 for (int c = 3; c < _dataTable.Columns.Count; c++)
                 {
+                    // An empty value cell produces no record.
+                    if (_dataTable.Rows[r][c] == DBNull.Value) continue;
                     Giatrisanxuat obj = new Giatrisanxuat();
                     // The base year is parsed from the combo text as a short.
                     obj.Nam = short.Parse(cboNam.Text);

@@ -136,6 +136,9 @@ namespace GiaNongNghiep.WinClient.Import
 
         private void LoadData_DmMatHang()
         {
+            // A paste that added no row needs no product list.
+            if (_dataTable.Rows.Count == 0)
+                return;
             var matinh = _dataTable.Rows[0][0].ToString();
 
             ClientHelper.GetClient(ClientHelper.TokenKey);
@@ -248,7 +251,7 @@ namespace GiaNongNghiep.WinClient.Import
             foreach (DataRow dr in _dataTable.Rows)
             {
                 bool isExists = false;
-                foreach (DmMatHang m in _list_mathang)
+                foreach (DmMatHang m in _list_mathang ?? new List<DmMatHang>())
                 {
                     // Codes are compared after trimming both sides. A match writes "OK" into
                     // ThongBaoLoi, which the grid also highlights because any non-empty text is
@@ -276,6 +279,8 @@ namespace GiaNongNghiep.WinClient.Import
             // The point list is reloaded after the insert so the codes just created by the server
             // can be found.
             LoadData_DmDiemDieuTra();
+            if (_list_diem_tinh == null)
+                return;
 
             foreach (DataRow dr in _dataTable.Rows)
             {
@@ -292,7 +297,7 @@ namespace GiaNongNghiep.WinClient.Import
             }
         }
 
-        private void ThemDiemDieuTra()
+        private bool ThemDiemDieuTra()
         {
             // Lấy ra danh sách Điểm điều tra
             List<DmDiemDieuTra> lst = _dataTable.AsEnumerable().Select(row => new DmDiemDieuTra
@@ -313,7 +318,7 @@ namespace GiaNongNghiep.WinClient.Import
 
             // Thêm Điểm điều tra mới, bao gồm: Tên điểm, địa chỉ, loại hình, người thêm
             if (ClientHelper.TokenKey == string.Empty)
-                return;
+                return false;
 
             ClientHelper.GetClient(ClientHelper.TokenKey);
             HttpResponseMessage response = ClientHelper.ApiClient.PostAsJsonAsync("DmDiemDieuTra/PostByList", lst).Result;
@@ -321,10 +326,12 @@ namespace GiaNongNghiep.WinClient.Import
             {
                 // Sau khi thêm mới xong, cập nhật MaDiem cho các dòng
                 FillDataToColumns();
+                return _list_diem_tinh != null;
             }
             else
             {
                 XtraMessageBox.Show(Common.GetResponMessage(response), "Thông báo (S)");
+                return false;
             }
         }
 
@@ -355,7 +362,9 @@ namespace GiaNongNghiep.WinClient.Import
 
             // This must run before the network list is built, because it creates the survey points
             // and then fills MaDiem on each row. Rows left without a match keep an empty MaDiem.
-            ThemDiemDieuTra();
+            // Nothing more is sent when the points can't be created or read back.
+            if (!ThemDiemDieuTra())
+                return;
 
             if (_dataTable != null && _dataTable.Rows.Count > 0)
             {
@@ -379,6 +388,7 @@ namespace GiaNongNghiep.WinClient.Import
                     if (response.IsSuccessStatusCode)
                     {
                         XtraMessageBox.Show("Lưu dữ liệu thành công !", "Thông báo");
+                        _dataTable.Clear();
 
                         // The form is closed before the parent list reloads, so the reload shows
                         // the data just saved.
@@ -391,9 +401,6 @@ namespace GiaNongNghiep.WinClient.Import
                         XtraMessageBox.Show(Common.GetResponMessage(response), "Thông báo (S)");
                     }
                 }
-
-                // The grid is cleared after any attempt, including a failed post.
-                _dataTable.Clear();
             }
             else
             {
@@ -540,9 +547,15 @@ namespace GiaNongNghiep.WinClient.Import
 
                 #region Kiểm tra Loại hình
 
+                byte loaiHinh;
                 if (String.IsNullOrEmpty(dr["LoaiHinh"].ToString().Trim()))
                 {
                     message += "Chưa nhập loại hình điểm điều tra, ";
+                    CoLoi = true;
+                }
+                else if (!Byte.TryParse(dr["LoaiHinh"].ToString(), out loaiHinh))
+                {
+                    message += "Loại hình điểm điều tra phải là số, ";
                     CoLoi = true;
                 }
 
@@ -595,7 +608,7 @@ namespace GiaNongNghiep.WinClient.Import
                     else
                     {
                         bool kt = false;
-                        foreach (DmMatHang m in _list_mathang)
+                        foreach (DmMatHang m in _list_mathang ?? new List<DmMatHang>())
                         {
                             if (dr["MaMatHang"].ToString().Trim() == m.MaMatHang.Trim())
                             {

@@ -207,9 +207,8 @@ namespace GiaNongNghiep.WinClient.Import
                     if (response.IsSuccessStatusCode)
                     {
                         XtraMessageBox.Show("Lưu dữ liệu thành công !", "Thông báo");
-                        // After a successful post the table is cleared here. It is also cleared
-                        // again below, whether the post succeeded or not, so a failed save
-                        // discards the pasted rows too.
+                        // Only a successful post clears the table; a failed save keeps the
+                        // pasted rows.
                         _dataTable.Clear();
                     }
                     else
@@ -219,7 +218,6 @@ namespace GiaNongNghiep.WinClient.Import
                 }
 
                 list = null;
-                _dataTable.Clear();
             }
             else
             {

@@ -803,19 +803,19 @@ namespace GiaNongNghiep.WinClient.KyDT
         }
 
         /// <summary>
-        /// Returns null when there is no token, when the request fails, or when the body is empty.
+        /// Returns null when there is no token or no year or month chosen, when the request fails,
+        /// or when the body is empty.
         /// Callers treat null like any status other than 2 or 3.
         /// </summary>
         private byte? GetStatusKyDieuTra()
         {
-            if (ClientHelper.TokenKey == String.Empty)
+            if (ClientHelper.TokenKey == String.Empty || cboNam.SelectedIndex == -1 || cboKy.SelectedIndex == -1)
             {
                 return null;
             }
 
             ClientHelper.GetClient(ClientHelper.TokenKey);
-            // The year and month are parsed from the combo text, so both must be selected before
-            // this runs.
+            // The year and month are parsed from the combo text.
             HttpResponseMessage response = ClientHelper.ApiClient.GetAsync($"QuanLyKyDieuTra/GetStatusKyDieuTra/{Int16.Parse(cboNam.Text)}/{Byte.Parse(cboKy.Text)}/{lueTinh.EditValue}").Result;
             if (response.IsSuccessStatusCode)
             {

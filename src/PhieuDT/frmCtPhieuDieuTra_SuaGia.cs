@@ -60,8 +60,8 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 // Case is numbered from 1 and the combo index from 0, so Case 3 selects index 2.
                 // Setting the index raises cboCase_SelectedIndexChanged, which clears the price
                 // fields. It must therefore come before those fields are filled, or the loaded
-                // values would be wiped.
-                cboCase.SelectedIndex = data.Case.Value - 1;
+                // values would be wiped. A detail with no case yet leaves the combo empty.
+                cboCase.SelectedIndex = data.Case.GetValueOrDefault() - 1;
 
                 if (!data.GiaKyTruoc.HasValue)
                     txtGiaKyTruoc.EditValue = null;

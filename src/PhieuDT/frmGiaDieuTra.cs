@@ -38,7 +38,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
         private void btnDuyetTT_Click(object sender, EventArgs e)
         {
             List<PhieuDieuTraChiTiet> source = new List<PhieuDieuTraChiTiet>();
-            foreach (PhieuDieuTraChiTiet detail in (List<PhieuDieuTraChiTiet>)this.grc.DataSource)
+            foreach (PhieuDieuTraChiTiet detail in (List<PhieuDieuTraChiTiet>)this.grc.DataSource ?? new List<PhieuDieuTraChiTiet>())
             {
                 if (detail.DuyetThayThe)
                 {
@@ -773,7 +773,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colDuyetThayThe.FieldName = "DuyetThayThe";
             this.colDuyetThayThe.Fixed = FixedStyle.Left;
             this.colDuyetThayThe.Name = "colDuyetThayThe";
-            this.colDuyetThayThe.UnboundType = UnboundColumnType.Object;
+            this.colDuyetThayThe.UnboundType = UnboundColumnType.Bound;
             this.colDuyetThayThe.Visible = true;
             this.colDuyetThayThe.VisibleIndex = 9;
             this.colDuyetThayThe.Width = 0x37;
@@ -999,6 +999,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             WaitDialogForm form = new WaitDialogForm("Thông báo", "Đang xử lý, vui lòng đợi...");
             if (ClientHelper.TokenKey == string.Empty)
             {
+                form.Dispose();
                 return false;
             }
             ClientHelper.GetClient(ClientHelper.TokenKey);
@@ -1144,6 +1145,8 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 BarButtonItem item2 = new BarButtonItem(this.barManager, "Hủy sản phẩm thay thế");
                 item2.ItemClick += new ItemClickEventHandler(this.onClickHuyThayTheMatHang);
                 menu.AddItem(item2);
+                // Both dialogs need the year, month and province chosen.
+                item.Enabled = item2.Enabled = (this.cboNam.SelectedIndex != -1) && (this.cboKy.SelectedIndex != -1) && (this.lueTinh.EditValue != null);
                 menu.ShowPopup(Cursor.Position);
             }
             catch (Exception exception)
