@@ -27,7 +27,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
         /// Product catalog for the selected year, used to build rows, fill names and validate
         /// pasted codes.
         /// </summary>
-        List<DmMatHang> _list_mathang;
+        List<DmMatHang> _list_mathang = new List<DmMatHang>();
         /// <summary>
         /// Created once by InitDataTable. Later loads and pastes clear and refill this same
         /// instance, so the grid stays bound to it.
@@ -89,8 +89,8 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                 return;
             }
             ClientHelper.GetClient(ClientHelper.TokenKey);
-            // On failure _list_mathang is set to null. LoadData, FillDataToColumns and
-            // CheckDataOnGrid then find no product in it.
+            // On failure _list_mathang is emptied, so LoadData, FillDataToColumns and
+            // CheckDataOnGrid find no product in it.
             HttpResponseMessage response = ClientHelper.ApiClient.GetAsync("DmMatHangByCapGetList/5/" + cboNam.EditValue).Result;
             if (response.IsSuccessStatusCode)
             {
@@ -98,7 +98,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
             }
             else
             {
-                _list_mathang = null;
+                _list_mathang = new List<DmMatHang>();
                 XtraMessageBox.Show(Common.GetResponMessage(response), "Thông báo (S)");
             }
         }
@@ -220,7 +220,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                     // Rows come only from the catalog. A saved value whose MaMatHang is not in
                     // _list_mathang is dropped, and the grid stays empty when the server returns
                     // no values for the year.
-                    foreach (DmMatHang matHang in _list_mathang ?? new List<DmMatHang>())
+                    foreach (DmMatHang matHang in _list_mathang)
                     {
                         DataRow dr = _dataTable.NewRow();
                         dr["MaMatHang"] = matHang.MaMatHang;
@@ -348,7 +348,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
         {
             foreach (DataRow dr in _dataTable.Rows)
             {
-                foreach (DmMatHang matHang in _list_mathang ?? new List<DmMatHang>())
+                foreach (DmMatHang matHang in _list_mathang)
                 {
                     // Overwrites the pasted name and VCPA code with the catalog values. A code
                     // that is not in the catalog keeps whatever was pasted.
@@ -404,7 +404,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                     return false;
                 }
                 bool found = false;
-                foreach (DmMatHang matHang in _list_mathang ?? new List<DmMatHang>())
+                foreach (DmMatHang matHang in _list_mathang)
                 {
                     if (dr["MaMatHang"].ToString().Trim() == matHang.MaMatHang.Trim())
                     {

@@ -150,7 +150,8 @@ namespace GiaNongNghiep.WinClient.Import
             }
             else
             {
-                _list_mathang = null;
+                // An empty list makes the check mark every code as not in the catalog.
+                _list_mathang = new List<DmMatHang>();
                 XtraMessageBox.Show(Common.GetResponMessage(response), "Thông báo (S)");
             }
         }
@@ -251,7 +252,7 @@ namespace GiaNongNghiep.WinClient.Import
             foreach (DataRow dr in _dataTable.Rows)
             {
                 bool isExists = false;
-                foreach (DmMatHang m in _list_mathang ?? new List<DmMatHang>())
+                foreach (DmMatHang m in _list_mathang)
                 {
                     // Codes are compared after trimming both sides. A match writes "OK" into
                     // ThongBaoLoi, which the grid also highlights because any non-empty text is
@@ -608,7 +609,7 @@ namespace GiaNongNghiep.WinClient.Import
                     else
                     {
                         bool kt = false;
-                        foreach (DmMatHang m in _list_mathang ?? new List<DmMatHang>())
+                        foreach (DmMatHang m in _list_mathang)
                         {
                             if (dr["MaMatHang"].ToString().Trim() == m.MaMatHang.Trim())
                             {
