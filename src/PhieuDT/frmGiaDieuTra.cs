@@ -116,13 +116,13 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                         catch
                         {
                             string message = "The file could not be opened." + Environment.NewLine + Environment.NewLine + "Path: " + fileName;
-                            MessageBox.Show(message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     else
                     {
-                        string str2 = "The file could not be saved." + Environment.NewLine + Environment.NewLine + "Path: " + fileName;
-                        MessageBox.Show(str2, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        string message = "The file could not be saved." + Environment.NewLine + Environment.NewLine + "Path: " + fileName;
+                        MessageBox.Show(message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -371,7 +371,6 @@ namespace GiaNongNghiep.WinClient.PhieuDT
 
         private void grv_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
-            int val = 100;
             if (e.IsGetData && (e.Column.UnboundType == UnboundColumnType.Object))
             {
                 PhieuDieuTraChiTiet row = (PhieuDieuTraChiTiet)((IList)((BaseView)sender).DataSource)[e.ListSourceRowIndex];
@@ -385,15 +384,12 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                     }
                     else
                     {
-                        decimal? nullable;
-                        decimal? nullable2;
-                        decimal? nullable4;
                         if (e.Column.FieldName == "StatusU")
                         {
                             // Status codes: 0 Đã xóa, 1 Không đạt, 2 Đạt. Other values leave the
                             // cell empty. grv_CustomDrawCell matches these exact strings for
                             // colouring.
-                            int? status = (int?)row.Status;
+                            int? status = row.Status;
                             if (status == 0)
                             {
                                 e.Value = "Đã xóa";
@@ -411,7 +407,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                         {
                             // Case codes: 1 normal, 2 Gán giá, 3 Thay thế, 4 Duyệt thay thế, 5 Đã
                             // thay thế. The context handlers test the same numbers.
-                            int? caseU = (int?)row.Case;
+                            int? caseU = row.Case;
                             if (caseU == 1)
                             {
                                 e.Value = "Bình thường";
@@ -440,18 +436,9 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                             // computed only when the previous price is present and above zero, so
                             // there is no division by zero. If either price is missing, the cell
                             // stays null.
-                            nullable = row.GiaKyTruoc;
-                            decimal num = 0M;
-                            if ((nullable.GetValueOrDefault() > num) && nullable.HasValue)
+                            if (row.GiaKyTruoc > 0)
                             {
-                                CustomColumnDataEventArgs args = e;
-                                nullable4 = row.GiaKyNay;
-                                nullable2 = row.GiaKyTruoc;
-                                decimal? nullable3 = !(nullable4.HasValue && nullable2.HasValue) ? null : new decimal?(nullable4.GetValueOrDefault() / nullable2.GetValueOrDefault());
-                                nullable = nullable3;
-                                num = (decimal) val;
-                                nullable3 = !nullable.HasValue ? null : new decimal?(nullable.GetValueOrDefault() * num);
-                                args.Value = nullable3;
+                                e.Value = row.GiaKyNay / row.GiaKyTruoc * 100;
                             }
                         }
                     }
@@ -487,7 +474,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(frmGiaDieuTra));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(frmGiaDieuTra));
             this.colMaDiem = new GridColumn();
             this.colTenDiem = new GridColumn();
             this.panelControl1 = new PanelControl();
@@ -574,61 +561,61 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.panelControl1.Name = "panelControl1";
             this.panelControl1.Size = new Size(1330, 40);
             this.panelControl1.TabIndex = 12;
-            this.btnView.ImageOptions.Image = (Image)manager.GetObject("btnView.ImageOptions.Image");
-            this.btnView.Location = new Point(0x230, 2);
+            this.btnView.ImageOptions.Image = (Image)resources.GetObject("btnView.ImageOptions.Image");
+            this.btnView.Location = new Point(560, 2);
             this.btnView.Name = "btnView";
             this.btnView.Size = new Size(90, 35);
             this.btnView.TabIndex = 20;
             this.btnView.Text = "Xem";
             this.btnView.Click += new EventHandler(this.btnView_Click);
-            this.btnDuyetTT.ImageOptions.Image = (Image)manager.GetObject("btnDuyetTT.ImageOptions.Image");
+            this.btnDuyetTT.ImageOptions.Image = (Image)resources.GetObject("btnDuyetTT.ImageOptions.Image");
             this.btnDuyetTT.Location = new Point(882, 2);
             this.btnDuyetTT.Name = "btnDuyetTT";
             this.btnDuyetTT.Size = new Size(90, 35);
-            this.btnDuyetTT.TabIndex = 0x13;
+            this.btnDuyetTT.TabIndex = 19;
             this.btnDuyetTT.Text = "Duyệt TT";
             this.btnDuyetTT.Click += new EventHandler(this.btnDuyetTT_Click);
             this.chkThayThe.Location = new Point(1146, 11);
             this.chkThayThe.Name = "chkThayThe";
             this.chkThayThe.Properties.Caption = "Thay thế";
-            this.chkThayThe.Size = new Size(0x4b, 0x13);
-            this.chkThayThe.TabIndex = 0x12;
+            this.chkThayThe.Size = new Size(75, 19);
+            this.chkThayThe.TabIndex = 18;
             this.chkThayThe.CheckedChanged += new EventHandler(this.chkThayThe_CheckedChanged);
-            this.chkGanGia.Location = new Point(0x43b, 11);
+            this.chkGanGia.Location = new Point(1083, 11);
             this.chkGanGia.Name = "chkGanGia";
-            this.chkGanGia.Properties.Appearance.ForeColor = Color.FromArgb(0x20, 0x1f, 0x35);
+            this.chkGanGia.Properties.Appearance.ForeColor = Color.FromArgb(32, 31, 53);
             this.chkGanGia.Properties.Appearance.Options.UseForeColor = true;
             this.chkGanGia.Properties.Caption = "Gán giá";
-            this.chkGanGia.Size = new Size(0x39, 0x13);
-            this.chkGanGia.TabIndex = 0x12;
+            this.chkGanGia.Size = new Size(57, 19);
+            this.chkGanGia.TabIndex = 18;
             this.chkGanGia.CheckedChanged += new EventHandler(this.chkGanGia_CheckedChanged);
-            this.btnThayThe.ImageOptions.Image = (Image)manager.GetObject("btnThayThe.ImageOptions.Image");
-            this.btnThayThe.Location = new Point(0x3d9, 2);
+            this.btnThayThe.ImageOptions.Image = (Image)resources.GetObject("btnThayThe.ImageOptions.Image");
+            this.btnThayThe.Location = new Point(985, 2);
             this.btnThayThe.Name = "btnThayThe";
             this.btnThayThe.Size = new Size(90, 35);
-            this.btnThayThe.TabIndex = 0x10;
+            this.btnThayThe.TabIndex = 16;
             this.btnThayThe.Text = "Thay thế";
             this.btnThayThe.Click += new EventHandler(this.btnThayThe_Click);
-            this.btnGanGia.ImageOptions.Image = (Image)manager.GetObject("btnGanGia.ImageOptions.Image");
-            this.btnGanGia.Location = new Point(0x30c, 2);
+            this.btnGanGia.ImageOptions.Image = (Image)resources.GetObject("btnGanGia.ImageOptions.Image");
+            this.btnGanGia.Location = new Point(780, 2);
             this.btnGanGia.Name = "btnGanGia";
             this.btnGanGia.Size = new Size(90, 35);
-            this.btnGanGia.TabIndex = 0x10;
+            this.btnGanGia.TabIndex = 16;
             this.btnGanGia.Text = "Gán giá";
             this.btnGanGia.Click += new EventHandler(this.btnGanGia_Click);
-            this.btnExport.ImageOptions.Image = (Image)manager.GetObject("btnExport.ImageOptions.Image");
+            this.btnExport.ImageOptions.Image = (Image)resources.GetObject("btnExport.ImageOptions.Image");
             this.btnExport.Location = new Point(663, 2);
             this.btnExport.Name = "btnExport";
-            this.btnExport.Size = new Size(0x69, 0x23);
-            this.btnExport.TabIndex = 0x10;
+            this.btnExport.Size = new Size(105, 35);
+            this.btnExport.TabIndex = 16;
             this.btnExport.Text = "Export Excel";
             this.btnExport.Click += new EventHandler(this.btnExport_Click);
             this.labelControl1.Location = new Point(13, 14);
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new Size(0x3d, 13);
+            this.labelControl1.Size = new Size(61, 13);
             this.labelControl1.TabIndex = 7;
             this.labelControl1.Text = "Năm điều tra";
-            this.labelControl2.Location = new Point(0x9b, 14);
+            this.labelControl2.Location = new Point(155, 14);
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new Size(70, 13);
             this.labelControl2.TabIndex = 6;
@@ -659,14 +646,13 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.cboNam.Size = new Size(60, 20);
             this.cboNam.TabIndex = 0;
             this.cboNam.SelectedIndexChanged += new EventHandler(this.cboNam_SelectedIndexChanged);
-            this.labelControl3.Location = new Point(0x132, 14);
+            this.labelControl3.Location = new Point(306, 14);
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Size = new Size(
-                  0x4e, 13);
+            this.labelControl3.Size = new Size(78, 13);
             this.labelControl3.TabIndex = 10;
             this.labelControl3.Text = "Tỉnh/ Thành phố";
             this.cboKy.EnterMoveNextControl = true;
-            this.cboKy.Location = new Point(0xe7, 10);
+            this.cboKy.Location = new Point(231, 10);
             this.cboKy.Name = "cboKy";
             this.cboKy.Properties.AllowNullInput = DefaultBoolean.True;
             this.cboKy.Properties.Appearance.BackColor = Color.LemonChiffon;
@@ -683,10 +669,10 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.grc.EmbeddedNavigator.Buttons.Edit.Visible = false;
             this.grc.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
             this.grc.EmbeddedNavigator.Buttons.Remove.Visible = false;
-            this.grc.Location = new Point(3, 0x2e);
+            this.grc.Location = new Point(3, 46);
             this.grc.MainView = this.grv;
             this.grc.Name = "grc";
-            this.grc.Size = new Size(1330, 0x232);
+            this.grc.Size = new Size(1330, 562);
             this.grc.TabIndex = 13;
             this.grc.UseEmbeddedNavigator = true;
             this.grc.ViewCollection.AddRange(new BaseView[] { this.grv });
@@ -776,7 +762,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colDuyetThayThe.UnboundType = UnboundColumnType.Bound;
             this.colDuyetThayThe.Visible = true;
             this.colDuyetThayThe.VisibleIndex = 9;
-            this.colDuyetThayThe.Width = 0x37;
+            this.colDuyetThayThe.Width = 55;
             this.colGiaKyTruoc.Caption = "Giá tháng trước";
             this.colGiaKyTruoc.DisplayFormat.FormatString = "n2";
             this.colGiaKyTruoc.DisplayFormat.FormatType = FormatType.Numeric;
@@ -785,7 +771,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colGiaKyTruoc.OptionsColumn.AllowEdit = false;
             this.colGiaKyTruoc.Visible = true;
             this.colGiaKyTruoc.VisibleIndex = 11;
-            this.colGiaKyTruoc.Width = 0x55;
+            this.colGiaKyTruoc.Width = 85;
             this.colGiaKyNay.Caption = "Giá tháng này";
             this.colGiaKyNay.DisplayFormat.FormatString = "n2";
             this.colGiaKyNay.DisplayFormat.FormatType = FormatType.Numeric;
@@ -805,7 +791,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colCSGCaThe.UnboundType = UnboundColumnType.Object;
             this.colCSGCaThe.Visible = true;
             this.colCSGCaThe.VisibleIndex = 12;
-            this.colCSGCaThe.Width = 0x55;
+            this.colCSGCaThe.Width = 85;
             this.colMaMatHangTT.Caption = "Mã sản phẩm TT";
             this.colMaMatHangTT.FieldName = "MaMatHangTT";
             this.colMaMatHangTT.Name = "colMaMatHangTT";
@@ -832,7 +818,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colMaMatHangDaTT.FieldName = "MaMatHangDaTT";
             this.colMaMatHangDaTT.Name = "colMaMatHangDaTT";
             this.colMaMatHangDaTT.Visible = true;
-            this.colMaMatHangDaTT.VisibleIndex = 0x10;
+            this.colMaMatHangDaTT.VisibleIndex = 16;
             this.colMaMatHangDaTT.Width = 80;
             this.colGiaKyTruocDaTT.Caption = "Giá kỳ trước SP bị TT";
             this.colGiaKyTruocDaTT.DisplayFormat.FormatString = "n2";
@@ -840,22 +826,22 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colGiaKyTruocDaTT.FieldName = "GiaKyTruocDaTT";
             this.colGiaKyTruocDaTT.Name = "colGiaKyTruocDaTT";
             this.colGiaKyTruocDaTT.Visible = true;
-            this.colGiaKyTruocDaTT.VisibleIndex = 0x11;
-            this.colGiaKyTruocDaTT.Width = 0x55;
+            this.colGiaKyTruocDaTT.VisibleIndex = 17;
+            this.colGiaKyTruocDaTT.Width = 85;
             this.colGhiChu.Caption = "Ghi chú";
             this.colGhiChu.FieldName = "GhiChu";
             this.colGhiChu.Name = "colGhiChu";
             this.colGhiChu.OptionsColumn.AllowEdit = false;
             this.colGhiChu.Visible = true;
-            this.colGhiChu.VisibleIndex = 0x13;
+            this.colGhiChu.VisibleIndex = 19;
             this.colGhiChu.Width = 200;
             this.colCreatedBy.Caption = "Điều tra viên";
             this.colCreatedBy.FieldName = "CreatedBy";
             this.colCreatedBy.Name = "colCreatedBy";
             this.colCreatedBy.OptionsColumn.AllowEdit = false;
             this.colCreatedBy.Visible = true;
-            this.colCreatedBy.VisibleIndex = 0x12;
-            this.colCreatedBy.Width = 0x78;
+            this.colCreatedBy.VisibleIndex = 18;
+            this.colCreatedBy.Width = 120;
             this.colCreatedDate.Caption = "Thời gian đồng bộ";
             this.colCreatedDate.DisplayFormat.FormatString = "dd/MM/yyyy hh:mm:ss tt";
             this.colCreatedDate.DisplayFormat.FormatType = FormatType.DateTime;
@@ -870,8 +856,8 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colModifiedBy.Name = "colModifiedBy";
             this.colModifiedBy.OptionsColumn.AllowEdit = false;
             this.colModifiedBy.Visible = true;
-            this.colModifiedBy.VisibleIndex = 0x15;
-            this.colModifiedBy.Width = 0x78;
+            this.colModifiedBy.VisibleIndex = 21;
+            this.colModifiedBy.Width = 120;
             this.colModifiedDate.Caption = "Thời gian sửa";
             this.colModifiedDate.DisplayFormat.FormatString = "dd/MM/yyyy hh:mm:ss tt";
             this.colModifiedDate.DisplayFormat.FormatType = FormatType.DateTime;
@@ -879,12 +865,12 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colModifiedDate.Name = "colModifiedDate";
             this.colModifiedDate.OptionsColumn.AllowEdit = false;
             this.colModifiedDate.Visible = true;
-            this.colModifiedDate.VisibleIndex = 0x16;
+            this.colModifiedDate.VisibleIndex = 22;
             this.colModifiedDate.Width = 140;
-            this.chkAll.Location = new Point(920, 0x45);
+            this.chkAll.Location = new Point(920, 69);
             this.chkAll.Name = "chkAll";
             this.chkAll.Properties.Caption = "Chọn tất";
-            this.chkAll.Size = new Size(0x4b, 0x13);
+            this.chkAll.Size = new Size(75, 19);
             this.chkAll.TabIndex = 14;
             this.chkAll.CheckedChanged += new EventHandler(this.chkAll_CheckedChanged);
             this.colDiaChi.Caption = "Địa chỉ";
@@ -897,11 +883,11 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colDiaChi.Width = 180;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(1336, 0x263);
+            base.ClientSize = new Size(1336, 611);
             base.Controls.Add(this.chkAll);
             base.Controls.Add(this.grc);
             base.Controls.Add(this.panelControl1);
-            base.Icon = (Icon)manager.GetObject("$this.Icon");
+            base.Icon = (Icon)resources.GetObject("$this.Icon");
             base.Name = "frmGiaDieuTra";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Giá điều tra";
@@ -956,7 +942,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             // Case filter sent to the API. 2 selects the Gán giá case and 3 the Thay thế case,
             // matching the Case codes decoded in grv_CustomUnboundColumnData. It stays 0 when
             // neither box is checked.
-            byte num = 0;
+            byte caseFilter = 0;
             if (this.chkGanGia.Checked)
             {
                 this.chkAll.Enabled = false;
@@ -967,7 +953,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 // Only the Thay thế view lets the user tick DuyetThayThe rows and use Chọn tất.
                 // The other views keep the column read-only.
                 this.colDuyetThayThe.OptionsColumn.AllowEdit = false;
-                num = 2;
+                caseFilter = 2;
             }
             else if (this.chkThayThe.Checked)
             {
@@ -977,7 +963,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 this.btnDuyetTT.Enabled = true;
                 this.btnThayThe.Enabled = false;
                 this.colDuyetThayThe.OptionsColumn.AllowEdit = true;
-                num = 3;
+                caseFilter = 3;
             }
             else if (!this.chkGanGia.Checked && !this.chkThayThe.Checked)
             {
@@ -1013,20 +999,20 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 {
                     response = ClientHelper.ApiClient.GetAsync(
                         "PhieuDieuTraChiTiet/GetListByTinh/" + this.cboNam.Text + 
-                        "/" + this.cboKy.Text + "/00/" + num).Result;
+                        "/" + this.cboKy.Text + "/00/" + caseFilter).Result;
                 }
                 else
                 {
                     response = ClientHelper.ApiClient.GetAsync(
                         "PhieuDieuTraChiTiet/GetListByTinh/" + this.cboNam.Text + 
-                        "/" + this.cboKy.Text + "/" + this.lueTinh.EditValue + "/" + num).Result;
+                        "/" + this.cboKy.Text + "/" + this.lueTinh.EditValue + "/" + caseFilter).Result;
                 }
             }
             else
             {
                 response = ClientHelper.ApiClient.GetAsync(
                     "PhieuDieuTraChiTiet/GetListByKhuVuc/" + this.cboNam.Text + 
-                    "/" + this.cboKy.Text + "/" + frmMain.UserInfo.MaKhuVuc + "/" + num).Result;
+                    "/" + this.cboKy.Text + "/" + frmMain.UserInfo.MaKhuVuc + "/" + caseFilter).Result;
             }
             form.Dispose();
             if (response.IsSuccessStatusCode)
@@ -1089,10 +1075,10 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             {
                 // The dialog gets the selected year, period and province. Parsing fails if the
                 // year or period is not chosen or the province is null.
-                frmCtHuyThayTheMatHang hang = new frmCtHuyThayTheMatHang(this, short.Parse(this.cboNam.Text), 
+                frmCtHuyThayTheMatHang frm = new frmCtHuyThayTheMatHang(this, short.Parse(this.cboNam.Text), 
                     byte.Parse(this.cboKy.Text), this.lueTinh.EditValue.ToString());
-                hang.ShowDialog();
-                hang.Dispose();
+                frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception exception)
             {
@@ -1123,10 +1109,10 @@ namespace GiaNongNghiep.WinClient.PhieuDT
         {
             try
             {
-                frmCtThayTheMatHang hang = new frmCtThayTheMatHang(this, short.Parse(this.cboNam.Text), 
+                frmCtThayTheMatHang frm = new frmCtThayTheMatHang(this, short.Parse(this.cboNam.Text), 
                     byte.Parse(this.cboKy.Text), this.lueTinh.EditValue.ToString());
-                hang.ShowDialog();
-                hang.Dispose();
+                frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception exception)
             {
@@ -1139,14 +1125,14 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             try
             {
                 PopupMenu menu = new PopupMenu(this.barManager);
-                BarButtonItem item = new BarButtonItem(this.barManager, "Chọn sản phẩm thay thế");
-                item.ItemClick += new ItemClickEventHandler(this.onClickThayTheMatHang);
-                menu.AddItem(item);
-                BarButtonItem item2 = new BarButtonItem(this.barManager, "Hủy sản phẩm thay thế");
-                item2.ItemClick += new ItemClickEventHandler(this.onClickHuyThayTheMatHang);
-                menu.AddItem(item2);
+                BarButtonItem itemThayThe = new BarButtonItem(this.barManager, "Chọn sản phẩm thay thế");
+                itemThayThe.ItemClick += new ItemClickEventHandler(this.onClickThayTheMatHang);
+                menu.AddItem(itemThayThe);
+                BarButtonItem itemHuyThayThe = new BarButtonItem(this.barManager, "Hủy sản phẩm thay thế");
+                itemHuyThayThe.ItemClick += new ItemClickEventHandler(this.onClickHuyThayTheMatHang);
+                menu.AddItem(itemHuyThayThe);
                 // Both dialogs need the year, month and province chosen.
-                item.Enabled = item2.Enabled = (this.cboNam.SelectedIndex != -1) && (this.cboKy.SelectedIndex != -1) && (this.lueTinh.EditValue != null);
+                itemThayThe.Enabled = itemHuyThayThe.Enabled = (this.cboNam.SelectedIndex != -1) && (this.cboKy.SelectedIndex != -1) && (this.lueTinh.EditValue != null);
                 menu.ShowPopup(Cursor.Position);
             }
             catch (Exception exception)
