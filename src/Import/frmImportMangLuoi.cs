@@ -139,7 +139,6 @@ namespace GiaNongNghiep.WinClient.Import
             // A paste that added no row needs no product list.
             if (_dataTable.Rows.Count == 0)
                 return;
-            var matinh = _dataTable.Rows[0][0].ToString();
 
             ClientHelper.GetClient(ClientHelper.TokenKey);
 

@@ -102,7 +102,7 @@ namespace GiaNongNghiep.WinClient.Import
             }
             set
             {
-                Clipboard.SetDataObject((string)value);
+                Clipboard.SetDataObject(value);
             }
         }
         //them dong
@@ -173,10 +173,9 @@ namespace GiaNongNghiep.WinClient.Import
             if (_dataTable != null && _dataTable.Rows.Count > 0)
             {
                 List<DmMangLuoi> list = new List<DmMangLuoi>();
-                DmMangLuoi model = null;
                 foreach (DataRow row in _dataTable.Rows)
                 {
-                    model = new DmMangLuoi();
+                    DmMangLuoi model = new DmMangLuoi();
                     model.MaMatHang = row["MaMatHang"].ToString().Trim();
                     model.TenMatHang = row["TenMatHang"].ToString().Trim();
                     model.MaDiem = row["MaDiem"].ToString().Trim();
@@ -197,10 +196,7 @@ namespace GiaNongNghiep.WinClient.Import
                     list.Add(model);
                 }
 
-                if (ClientHelper.TokenKey == string.Empty)
-                {
-                }
-                else
+                if (ClientHelper.TokenKey != string.Empty)
                 {
                     ClientHelper.GetClient(ClientHelper.TokenKey);
                     var response = ClientHelper.ApiClient.PostAsJsonAsync("DmMangLuoi/Update", list).Result;
@@ -216,8 +212,6 @@ namespace GiaNongNghiep.WinClient.Import
                         XtraMessageBox.Show(Common.GetResponMessage(response), "Thông báo (S)");
                     }
                 }
-
-                list = null;
             }
             else
             {
@@ -280,7 +274,7 @@ namespace GiaNongNghiep.WinClient.Import
             else
             {
                 int i = 0;
-                string str = "";
+                string message = "";
                 bool isError = false;
                 bool isDmDiemDieuTraError = false;
 
@@ -303,7 +297,7 @@ namespace GiaNongNghiep.WinClient.Import
 
                 foreach (DataRow r in _dataTable.Rows)
                 {
-                    str = "";
+                    message = "";
                     isDmDiemDieuTraError = false;
 
                     // Rows are validated in the grid's current order, and row i gets the message
@@ -312,13 +306,13 @@ namespace GiaNongNghiep.WinClient.Import
                     if (r["Action"].ToString().Trim() == string.Empty
                     || (r["Action"].ToString().Trim() != "1" && r["Action"].ToString().Trim() != "2" && r["Action"].ToString().Trim() != "3"))
                     {
-                        str += "Chưa nhập hành động (thêm, xóa, sửa), ";
+                        message += "Chưa nhập hành động (thêm, xóa, sửa), ";
                         isError = true;
                     }
 
                     if (r["MaDiem"].ToString().Trim() == string.Empty)
                     {
-                        str += "Chưa nhập mã điểm, ";
+                        message += "Chưa nhập mã điểm, ";
                         isError = true;
                     }
                     else
@@ -327,7 +321,7 @@ namespace GiaNongNghiep.WinClient.Import
                         // skips the lookup and also blocks the network check below.
                         if (r["MaDiem"].ToString().Trim().Length != 8)
                         {
-                            str += "Mã điểm phải đủ " + Byte.Parse("8") + " ký tự, ";
+                            message += "Mã điểm phải đủ " + Byte.Parse("8") + " ký tự, ";
                             isError = true;
                             isDmDiemDieuTraError = true;
                         }
@@ -338,26 +332,25 @@ namespace GiaNongNghiep.WinClient.Import
                             // "01" is selected.
                             if (r["MaDiem"].ToString().Trim().Substring(0, 2) != lueTinh.EditValue.ToString())
                             {
-                                str += "Mã điểm không đúng, ";
+                                message += "Mã điểm không đúng, ";
                                 isError = true;
                                 isDmDiemDieuTraError = true;
                             }
                             else
                             {
-                                Boolean flag = false;
+                                bool found = false;
                                 foreach (var item in _list_diemdieutra_tinh)
                                 {
                                     if (r["MaDiem"].ToString().Trim() == item.MaDiem)
                                     {
-                                        flag = true;
+                                        found = true;
                                         break;
                                     }
                                 }
 
-                                if (flag) { }
-                                else
+                                if (!found)
                                 {
-                                    str += "Mã điểm không tồn tại, ";
+                                    message += "Mã điểm không tồn tại, ";
                                     isError = true;
                                     isDmDiemDieuTraError = true;
                                 }
@@ -368,33 +361,32 @@ namespace GiaNongNghiep.WinClient.Import
 
                     if (r["MaMatHang"].ToString().Trim() == string.Empty)
                     {
-                        str += "Chưa nhập mã sản phẩm, ";
+                        message += "Chưa nhập mã sản phẩm, ";
                         isError = true;
                     }
                     else
                     {
                         if (r["MaMatHang"].ToString().Trim().Length != 8)
                         {
-                            str += "Mã sản phẩm phải đủ " + Byte.Parse("8") + " ký tự, ";
+                            message += "Mã sản phẩm phải đủ " + Byte.Parse("8") + " ký tự, ";
                             isError = true;
                             isDmDiemDieuTraError = true;
                         }
                         else
                         {
-                            Boolean flag = false;
+                            bool found = false;
                             foreach (var item in _list_mathang)
                             {
                                 if (r["MaMatHang"].ToString().Trim() == item.MaMatHang)
                                 {
-                                    flag = true;
+                                    found = true;
                                     break;
                                 }
                             }
 
-                            if (flag) { }
-                            else
+                            if (!found)
                             {
-                                str += "Mã sản phẩm không tồn tại, ";
+                                message += "Mã sản phẩm không tồn tại, ";
                                 isError = true;
                                 isDmDiemDieuTraError = true;
                             }
@@ -403,7 +395,7 @@ namespace GiaNongNghiep.WinClient.Import
 
                     if (r["TenMatHang"].ToString().Trim() == string.Empty)
                     {
-                        str += "Chưa nhập tên sản phẩm, ";
+                        message += "Chưa nhập tên sản phẩm, ";
                         isError = true;
                     }
 
@@ -421,7 +413,7 @@ namespace GiaNongNghiep.WinClient.Import
                             {
                                 if (r["MaDiem"].ToString().Trim() == item.MaDiem && r["MaMatHang"].ToString().Trim() == item.MaMatHang)
                                 {
-                                    str += "Sản phẩm đã tồn tại, ";
+                                    message += "Sản phẩm đã tồn tại, ";
                                     isError = true;
                                     break;
                                 }
@@ -429,39 +421,37 @@ namespace GiaNongNghiep.WinClient.Import
                         }
                         else if (r["Action"].ToString().Trim() == "2")
                         {
-                            Boolean flag = false;
+                            bool found = false;
                             foreach (var item in _list_mangluoi_tinh)
                             {
                                 if (r["MaDiem"].ToString().Trim() == item.MaDiem && r["MaMatHang"].ToString().Trim() == item.MaMatHang)
                                 {
-                                    flag = true;
+                                    found = true;
                                     break;
                                 }
                             }
 
-                            if (flag) { }
-                            else
+                            if (!found)
                             {
-                                str += "Sản phẩm không tồn tại, ";
+                                message += "Sản phẩm không tồn tại, ";
                                 isError = true;
                             }
                         }
                         else if (r["Action"].ToString().Trim() == "3")
                         {
-                            Boolean flag = false;
+                            bool found = false;
                             foreach (var item in _list_mangluoi_tinh)
                             {
                                 if (r["MaDiem"].ToString().Trim() == item.MaDiem && r["MaMatHang"].ToString().Trim() == item.MaMatHang)
                                 {
-                                    flag = true;
+                                    found = true;
                                     break;
                                 }
                             }
 
-                            if (flag) { }
-                            else
+                            if (!found)
                             {
-                                str += "Sản phẩm không tồn tại, ";
+                                message += "Sản phẩm không tồn tại, ";
                                 isError = true;
                             }
                         }
@@ -470,7 +460,7 @@ namespace GiaNongNghiep.WinClient.Import
                     // Each row's message is overwritten on every check, and an empty string marks
                     // the row as valid. grv_RowCellStyle reads this column, so a row is
                     // highlighted only while its message is non-empty.
-                    grv.SetRowCellValue(i, grv.Columns["ThongBaoLoi"], str);
+                    grv.SetRowCellValue(i, grv.Columns["ThongBaoLoi"], message);
                     grv.RefreshData();
                     i++;
 
@@ -494,8 +484,8 @@ namespace GiaNongNghiep.WinClient.Import
 
         private void grv_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
         {
-            GridView View = sender as GridView;
-            if (View == null) return;
+            GridView view = sender as GridView;
+            if (view == null) return;
             if (e.IsSetData) return;
             // The STT column is unbound and numbers rows from 1, based on their position in the
             // data source.
@@ -518,10 +508,7 @@ namespace GiaNongNghiep.WinClient.Import
         {
             // When there is no token, no request is made and the method returns null. On a failed
             // response, the grid is also unbound.
-            if (ClientHelper.TokenKey == string.Empty)
-            {
-            }
-            else
+            if (ClientHelper.TokenKey != string.Empty)
             {
                 ClientHelper.GetClient(ClientHelper.TokenKey);
                 var response = ClientHelper.ApiClient.GetAsync("DmKhuVuc/GetListByTinh/" + lueTinh.EditValue).Result;
@@ -551,19 +538,16 @@ namespace GiaNongNghiep.WinClient.Import
 
         private void grv_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
-            GridView View = sender as GridView;
+            GridView view = sender as GridView;
             // Rows with any error message get the same background colour as the province lookup.
-            string thongbaoloi = View.GetRowCellValue(e.RowHandle, View.Columns["ThongBaoLoi"]).ToString().Trim();
+            string thongbaoloi = view.GetRowCellValue(e.RowHandle, view.Columns["ThongBaoLoi"]).ToString().Trim();
             if (thongbaoloi != "")
                 e.Appearance.BackColor = Color.LemonChiffon;
         }
 
         private bool CheckStatusKyDieuTra()
         {
-            if (ClientHelper.TokenKey == string.Empty)
-            {
-            }
-            else
+            if (ClientHelper.TokenKey != string.Empty)
             {
                 ClientHelper.GetClient(ClientHelper.TokenKey);
                 // The two zeros are sent as fixed path segments ahead of the province code. Only a
