@@ -394,9 +394,9 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                     grv.ShowEditor();
                     return false;
                 }
-                else if (dr["MaMatHang"].ToString().Trim().Length >= 8)
+                else if (dr["MaMatHang"].ToString().Trim().Length >= (int)eLength.MaMatHang)
                 {
-                    XtraMessageBox.Show("Tại dòng có STT= " + (idx + 1) + " : Mã nhóm sản phẩm phải ít hơn " + 8.ToString() + " ký tự !", "Thông báo");
+                    XtraMessageBox.Show("Tại dòng có STT= " + (idx + 1) + " : Mã nhóm sản phẩm phải ít hơn " + (int)eLength.MaMatHang + " ký tự !", "Thông báo");
                     grc.Select();
                     grv.FocusedRowHandle = idx;
                     grv.FocusedColumn = grv.VisibleColumns[1];

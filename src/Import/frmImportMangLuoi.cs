@@ -459,14 +459,14 @@ namespace GiaNongNghiep.WinClient.Import
                 }
                 else
                 {
-                    if (dr["MaTinh"].ToString().Trim().Length == 2)
+                    if (dr["MaTinh"].ToString().Trim().Length == (int)eLength.MaTinh)
                     {
                         if (lueTinh.EditValue != null)
                         {
                             // The selected province is compared against the first two characters
                             // of the displayed text, not against EditValue. This relies on the
                             // province list's display text starting with the two-character code.
-                            if (dr["MaTinh"].ToString().Trim() != lueTinh.Text.Substring(0, 2))
+                            if (dr["MaTinh"].ToString().Trim() != lueTinh.Text.Substring(0, (int)eLength.MaTinh))
                             {
                                 message += "Mã tỉnh nhập khác mã tỉnh đã chọn, ";
                                 CoLoi = true;
@@ -475,7 +475,7 @@ namespace GiaNongNghiep.WinClient.Import
                     }
                     else
                     {
-                        message += "Mã tỉnh phải đủ " + 2 + " ký tự, ";
+                        message += "Mã tỉnh phải đủ " + (int)eLength.MaTinh + " ký tự, ";
                         CoLoi = true;
                     }
                 }
@@ -493,9 +493,9 @@ namespace GiaNongNghiep.WinClient.Import
                 {
                     // The area code must have exactly 4 characters and be in the province's area
                     // list. The comparison is case-sensitive and the list value is not trimmed.
-                    if (dr["MaKhuVuc"].ToString().Trim().Length != 4)
+                    if (dr["MaKhuVuc"].ToString().Trim().Length != (int)eLength.MaKhuVuc)
                     {
-                        message += "Mã khu vực phải đủ " + 4 + " ký tự, ";
+                        message += "Mã khu vực phải đủ " + (int)eLength.MaKhuVuc + " ký tự, ";
                         CoLoi = true;
                     }
                     else
@@ -600,9 +600,9 @@ namespace GiaNongNghiep.WinClient.Import
                 else
                 {
                     // Product codes must be exactly 8 characters and exist in the product list.
-                    if (dr["MaMatHang"].ToString().Trim().Length != 8)
+                    if (dr["MaMatHang"].ToString().Trim().Length != (int)eLength.MaMatHang)
                     {
-                        message += "Mã sản phẩm phải đủ " + 8 + " ký tự, ";
+                        message += "Mã sản phẩm phải đủ " + (int)eLength.MaMatHang + " ký tự, ";
                         CoLoi = true;
                     }
                     else

@@ -319,9 +319,9 @@ namespace GiaNongNghiep.WinClient.Import
                     {
                         // Both codes must be exactly 8 characters after trimming. A wrong length
                         // skips the lookup and also blocks the network check below.
-                        if (r["MaDiem"].ToString().Trim().Length != 8)
+                        if (r["MaDiem"].ToString().Trim().Length != (int)eLength.MaDiem)
                         {
-                            message += "Mã điểm phải đủ " + Byte.Parse("8") + " ký tự, ";
+                            message += "Mã điểm phải đủ " + (int)eLength.MaDiem + " ký tự, ";
                             isError = true;
                             isDmDiemDieuTraError = true;
                         }
@@ -330,7 +330,7 @@ namespace GiaNongNghiep.WinClient.Import
                             // The first two characters of the point code must match the selected
                             // province code. For example, "01000123" is only valid while province
                             // "01" is selected.
-                            if (r["MaDiem"].ToString().Trim().Substring(0, 2) != lueTinh.EditValue.ToString())
+                            if (r["MaDiem"].ToString().Trim().Substring(0, (int)eLength.MaTinh) != lueTinh.EditValue.ToString())
                             {
                                 message += "Mã điểm không đúng, ";
                                 isError = true;
@@ -366,9 +366,9 @@ namespace GiaNongNghiep.WinClient.Import
                     }
                     else
                     {
-                        if (r["MaMatHang"].ToString().Trim().Length != 8)
+                        if (r["MaMatHang"].ToString().Trim().Length != (int)eLength.MaMatHang)
                         {
-                            message += "Mã sản phẩm phải đủ " + Byte.Parse("8") + " ký tự, ";
+                            message += "Mã sản phẩm phải đủ " + (int)eLength.MaMatHang + " ký tự, ";
                             isError = true;
                             isDmDiemDieuTraError = true;
                         }
