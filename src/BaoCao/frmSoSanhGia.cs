@@ -42,7 +42,7 @@ namespace GiaNongNghiep.WinClient.BaoCao
             // This runs after LockControlsByUser. Users above role 2 stay fixed to their own
             // province. Users at role 2 or below get the province picked elsewhere in the app,
             // when there is one.
-            if (frmMain.UserInfo.Role <= 2 && frmMain.TinhChon != null)
+            if (frmMain.UserInfo.Role <= (byte)eUserRole.GIAM_SAT_VIEN_VU && frmMain.TinhChon != null)
                 lueTinh.EditValue = frmMain.TinhChon.MaTinh;
         }
 
@@ -59,7 +59,7 @@ namespace GiaNongNghiep.WinClient.BaoCao
         {
             // Roles above 2 can't change province, so every request they make is scoped to
             // UserInfo.MaTinh.
-            if (frmMain.UserInfo.Role > 2)
+            if (frmMain.UserInfo.Role > (byte)eUserRole.GIAM_SAT_VIEN_VU)
             {
                 lueTinh.Properties.ReadOnly = true;
                 lueTinh.EditValue = frmMain.UserInfo.MaTinh;

@@ -24,13 +24,13 @@ namespace GiaNongNghiep.WinClient.DanhMuc
 
             // Roles 3 and above were fixed to their own province above; roles 1–2 start from the
             // province chosen in the main form. Setting the value loads the grid.
-            if (frmMain.UserInfo.Role <= 2 && frmMain.TinhChon != null)
+            if (frmMain.UserInfo.Role <= (byte)eUserRole.GIAM_SAT_VIEN_VU && frmMain.TinhChon != null)
                 lueTinh.EditValue = frmMain.TinhChon.MaTinh;
         }
 
         private void LockControlsByUser()
         {
-            if (frmMain.UserInfo.Role > 2)
+            if (frmMain.UserInfo.Role > (byte)eUserRole.GIAM_SAT_VIEN_VU)
             {
                 lueTinh.Properties.ReadOnly = true;
                 lueTinh.EditValue = frmMain.UserInfo.MaTinh;

@@ -21,7 +21,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
             lueTinh.Properties.DataSource = CacheData.CachedData.DsTinh_AddMa;
             LockControlsByUser();
 
-            if (frmMain.UserInfo.Role <= 2 && frmMain.TinhChon != null)
+            if (frmMain.UserInfo.Role <= (byte)eUserRole.GIAM_SAT_VIEN_VU && frmMain.TinhChon != null)
                 lueTinh.EditValue = frmMain.TinhChon.MaTinh;
 
             // A province set above has already loaded the grid; "[Tất cả]" loads it here.
@@ -31,7 +31,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
 
         private void LockControlsByUser()
         {
-            if (frmMain.UserInfo.Role > 2)
+            if (frmMain.UserInfo.Role > (byte)eUserRole.GIAM_SAT_VIEN_VU)
             {
                 lueTinh.Properties.ReadOnly = true;
                 lueTinh.EditValue = frmMain.UserInfo.MaTinh;

@@ -106,7 +106,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
         {
             // Roles above 2 cannot paste, save, reset or delete. Export and the weight calculation
             // stay enabled.
-            if (frmMain.UserInfo.Role > 2)
+            if (frmMain.UserInfo.Role > (byte)eUserRole.GIAM_SAT_VIEN_VU)
             {
                 btnImport.Enabled = false;
 

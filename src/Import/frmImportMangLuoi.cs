@@ -177,11 +177,9 @@ namespace GiaNongNghiep.WinClient.Import
         /// </summary>
         private void LockControlsByUser()
         {
-            int? role = frmMain.UserInfo.Role;
-
             // A role of null compares as false, so the save button stays enabled for users with no
             // role.
-            if (role > 2)
+            if (frmMain.UserInfo.Role > (byte)eUserRole.GIAM_SAT_VIEN_VU)
             {
                 btnSave.Enabled = false;
             }

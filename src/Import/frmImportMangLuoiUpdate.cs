@@ -38,7 +38,7 @@ namespace GiaNongNghiep.WinClient.Import
 
             // This runs after LockControls, so for users with Role of 2 or lower, the province
             // chosen on the main form replaces the one LockControls set.
-            if (frmMain.UserInfo.Role <= 2 && frmMain.TinhChon != null)
+            if (frmMain.UserInfo.Role <= (byte)eUserRole.GIAM_SAT_VIEN_VU && frmMain.TinhChon != null)
                 lueTinh.EditValue = frmMain.TinhChon.MaTinh;
 
             grc.DataSource = _dataTable;

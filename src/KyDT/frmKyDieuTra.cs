@@ -36,7 +36,7 @@ namespace GiaNongNghiep.WinClient.KyDT
             // LockControlsByUser must run first. For role 3 and above it has already fixed the
             // province to the user's own, so only roles 1–2 take the province last chosen in the
             // main form.
-            if (frmMain.UserInfo.Role <= 2 && frmMain.TinhChon != null)
+            if (frmMain.UserInfo.Role <= (byte)eUserRole.GIAM_SAT_VIEN_VU && frmMain.TinhChon != null)
                 lueTinh.EditValue = frmMain.TinhChon.MaTinh;
         }
 
@@ -53,7 +53,7 @@ namespace GiaNongNghiep.WinClient.KyDT
 
         private void LockControlsByUser()
         {
-            if (frmMain.UserInfo.Role > 2)
+            if (frmMain.UserInfo.Role > (byte)eUserRole.GIAM_SAT_VIEN_VU)
             {
                 lueTinh.Properties.ReadOnly = true;
                 lueTinh.EditValue = frmMain.UserInfo.MaTinh;
@@ -154,7 +154,7 @@ namespace GiaNongNghiep.WinClient.KyDT
 
             // Roles 1 and 2 only. This check runs after the year and month checks, so a role-3
             // user sees the missing-field messages first.
-            if (frmMain.UserInfo.Role >= 3)
+            if (frmMain.UserInfo.Role >= (byte)eUserRole.GIAM_SAT_VIEN_TINH)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Bạn không có quyền thực hiện chức năng này !");
                 return;
@@ -281,7 +281,7 @@ namespace GiaNongNghiep.WinClient.KyDT
             cboKy.SelectedIndex = -1;
 
             // Roles 3 and above keep their fixed province. Only roles 1–2 return to "[Tất cả]".
-            if (frmMain.UserInfo.Role < 3)
+            if (frmMain.UserInfo.Role < (byte)eUserRole.GIAM_SAT_VIEN_TINH)
                 lueTinh.EditValue = null;
         }
 
@@ -418,7 +418,7 @@ namespace GiaNongNghiep.WinClient.KyDT
 
         private void btnKhoaKyDieuTra_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            if(frmMain.UserInfo.Role >= 3)
+            if(frmMain.UserInfo.Role >= (byte)eUserRole.GIAM_SAT_VIEN_TINH)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Bạn không có quyền thực hiện chức năng này !");
                 return;
@@ -528,7 +528,7 @@ namespace GiaNongNghiep.WinClient.KyDT
 
                 // Role 3 keeps only "Mở CAPI" and "Mở sửa phiếu". Both are enabled only while the
                 // period's current status is 2 or 3; a null status from the lookup disables them.
-                if (frmMain.UserInfo.Role == 3)
+                if (frmMain.UserInfo.Role == (byte)eUserRole.GIAM_SAT_VIEN_TINH)
                 {
                     itemMoKyDieuTra.Visibility = BarItemVisibility.Never;
                     itemDuyetMangLuoiTinh.Visibility = BarItemVisibility.Never;
@@ -551,7 +551,7 @@ namespace GiaNongNghiep.WinClient.KyDT
                 }
 
                 // Role 4 gets an empty menu, with every item hidden.
-                if (frmMain.UserInfo.Role == 4)
+                if (frmMain.UserInfo.Role == (byte)eUserRole.GIAM_SAT_VIEN_KV)
                 {
                     itemMoKyDieuTra.Visibility = BarItemVisibility.Never;
                     itemDuyetMangLuoiTinh.Visibility = BarItemVisibility.Never;

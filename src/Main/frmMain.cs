@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using GiaNongNghiep.WinClient.BaoCao;
 using GiaNongNghiep.WinClient.DanhMuc;
+using GiaNongNghiep.WinClient.Globals;
 using GiaNongNghiep.WinClient.Globals.CacheData;
 using GiaNongNghiep.WinClient.Import;
 using GiaNongNghiep.WinClient.KyDT;
@@ -27,7 +28,7 @@ namespace GiaNongNghiep.WinClient.Main
             lblUser.Text = "Người dùng: " + UserInfo.Username + " - " + UserInfo.Name;
             // Only roles 1 and 2 choose the province the screens open with.
             lueTinh.Properties.DataSource = CachedData.DsTinh_AddMa;
-            lueTinh.Visible = lblTinh.Visible = UserInfo.Role <= 2;
+            lueTinh.Visible = lblTinh.Visible = UserInfo.Role <= (byte)eUserRole.GIAM_SAT_VIEN_VU;
         }
 
         private void lueTinh_EditValueChanged(object sender, EventArgs e)

@@ -304,7 +304,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.LockControlsByUser();
             // Roles 1 and 2 may choose any province and start with the main form's selection.
             // Higher roles are locked to their own province by LockControlsByUser.
-            if (frmMain.UserInfo.Role <= 2 && frmMain.TinhChon != null)
+            if (frmMain.UserInfo.Role <= (byte)eUserRole.GIAM_SAT_VIEN_VU && frmMain.TinhChon != null)
             {
                 this.lueTinh.EditValue = frmMain.TinhChon.MaTinh;
             }
@@ -918,7 +918,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.btnGanGia.Enabled = false;
             this.btnThayThe.Enabled = false;
             this.btnDuyetTT.Enabled = false;
-            if (frmMain.UserInfo.Role > 2)
+            if (frmMain.UserInfo.Role > (byte)eUserRole.GIAM_SAT_VIEN_VU)
             {
                 this.lueTinh.Properties.ReadOnly = true;
                 this.lueTinh.EditValue = frmMain.UserInfo.MaTinh;
@@ -976,7 +976,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             }
             // Action buttons stay off when no province is chosen or for role 4. So btnDuyetTT and
             // btnGanGia are reachable only with a province in lueTinh.
-            if ((this.lueTinh.EditValue == null) || (frmMain.UserInfo.Role == 4))
+            if ((this.lueTinh.EditValue == null) || (frmMain.UserInfo.Role == (byte)eUserRole.GIAM_SAT_VIEN_KV))
             {
                 this.btnGanGia.Enabled = false;
                 this.btnThayThe.Enabled = false;
