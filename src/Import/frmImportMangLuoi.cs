@@ -305,7 +305,7 @@ namespace GiaNongNghiep.WinClient.Import
                 DienThoai = row["DienThoai"].ToString().Trim(),
                 LoaiHinh = Byte.Parse(row["LoaiHinh"].ToString()),
                 Username = row["Username"].ToString().Trim(),
-                Status = 1,
+                Status = (byte)eDiemDieuTraStatus.ACTIVE,
                 MaTinh = row["MaTinh"].ToString().Trim(),
                 MaKhuVuc = row["MaKhuVuc"].ToString().Trim(),
                 MaXa = row["MaXa"].ToString().Trim(),
@@ -373,7 +373,7 @@ namespace GiaNongNghiep.WinClient.Import
                     TenMatHang = row["TenMatHang"].ToString().Trim(),
                     GiaKyTruoc = null,
                     Username = row["Username"].ToString().Trim(),
-                    Status = 1,
+                    Status = (byte)eMangLuoiStatus.ACTIVE,
                     MaTinh = row["MaTinh"].ToString().Trim(),
                     MaKhuVuc = row["MaKhuVuc"].ToString().Trim(),
                     CreatedBy = frmMain.UserInfo.Username
@@ -792,7 +792,7 @@ namespace GiaNongNghiep.WinClient.Import
                 // other than 1 blocks the save.
                 if (result != null)
                 {
-                    if (result.Status != 1)
+                    if (result.Status != (byte)eQuanLyKyDieuTraStatus.MO_KYDT)
                     {
                         XtraMessageBox.Show("Không thể cập nhật mạng lưới do kỳ điều tra này không ở trạng thái [MỞ KỲ ĐIỀU TRA] !", "Thông báo");
                         return false;

@@ -185,7 +185,7 @@ namespace GiaNongNghiep.WinClient.Import
                     // Every row takes the province from the lookup, not from the pasted point
                     // code. CheckDataOnGrid has already ensured that the two agree.
                     model.MaTinh = lueTinh.EditValue.ToString();
-                    model.Status = 1;
+                    model.Status = (byte)eMangLuoiStatus.ACTIVE;
                     // For add rows, only CreatedBy is set. For delete and edit rows, only
                     // ModifiedBy is set.
                     if (model.Action == 1)
@@ -558,7 +558,7 @@ namespace GiaNongNghiep.WinClient.Import
                 {
                     QuanLyKyDieuTra data = response.Content.ReadAsAsync<QuanLyKyDieuTra>().Result;
 
-                    if (data != null && (data.Status != Byte.Parse("1")))
+                    if (data != null && data.Status != (byte)eQuanLyKyDieuTraStatus.MO_KYDT)
                     {
                         XtraMessageBox.Show("Không thể cập nhật mạng lưới do kỳ điều tra này không ở trạng thái [MỞ KỲ ĐIỀU TRA] !", "Thông báo");
                         return false;

@@ -188,7 +188,7 @@ namespace GiaNongNghiep.WinClient.KyDT
                         objVt.Nam = Int16.Parse(cboNam.Text);
                         objVt.Ky = Byte.Parse(cboKy.Text);
                         objVt.MaTinh = item.MaTinh;
-                        objVt.Status = 1;
+                        objVt.Status = (byte)eQuanLyKyDieuTraStatus.MO_KYDT;
                         objVt.CreatedBy = frmMain.UserInfo.Username;
                         list.Add(objVt);
                     }
@@ -199,7 +199,7 @@ namespace GiaNongNghiep.WinClient.KyDT
                     objVt.Nam = Int16.Parse(cboNam.Text);
                     objVt.Ky = Byte.Parse(cboKy.Text);
                     objVt.MaTinh = lueTinh.EditValue.ToString();
-                    objVt.Status = 1;
+                    objVt.Status = (byte)eQuanLyKyDieuTraStatus.MO_KYDT;
                     objVt.CreatedBy = frmMain.UserInfo.Username;
                     list.Add(objVt);
                 }
@@ -305,26 +305,26 @@ namespace GiaNongNghiep.WinClient.KyDT
                     {
                         // A status with no text here is shown as an empty cell, though the draw
                         // handler still colours status 5.
-                        if (objProperties.Status == 1)
+                        if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.MO_KYDT)
                             e.Value = "MỞ KỲ ĐT";
-                        else if (objProperties.Status == 2)
+                        else if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.MO_CAPI)
                             e.Value = "MỞ CAPI";
-                        else if (objProperties.Status == 3)
+                        else if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU)
                             e.Value = "MỞ SỬA PHIẾU";
-                        else if (objProperties.Status == 4)
+                        else if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.KHOA_THBIEU)
                             e.Value = "KHÓA TH BIỂU";
                     }
                     else if (e.Column.FieldName == "Tinhtrang")
                     {
-                        if(objProperties.TinhtrangCNML == 0)
+                        if(objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.CHUA_CAP_NHAT)
                             e.Value = "";
-                        else if (objProperties.TinhtrangCNML == 1)
+                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_CAP_NHAT)
                             e.Value = "Đang cập nhật";
-                        else if (objProperties.TinhtrangCNML == 2)
+                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_HOAN_THANH)
                             e.Value = "Hoàn thành";
-                        else if (objProperties.TinhtrangCNML == 3)
+                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_HOAN_THANH_KHONG_CAP_NHAT)
                             e.Value = "Hoàn thành (không cập nhật)";
-                        else if (objProperties.TinhtrangCNML == 4)
+                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TW_DA_DUYET)
                             e.Value = "Đã duyệt";
                     }
                     else if(e.Column.FieldName == "TyLeDaDieuTra")
@@ -353,15 +353,15 @@ namespace GiaNongNghiep.WinClient.KyDT
                 // when StatusU has no caption.
                 byte status = Convert.ToByte(view.GetRowCellValue(e.RowHandle, "Status"));
 
-                if (status == 1)
+                if (status == (byte)eQuanLyKyDieuTraStatus.MO_KYDT)
                     e.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
-                else if (status == 2)
+                else if (status == (byte)eQuanLyKyDieuTraStatus.MO_CAPI)
                     e.Appearance.BackColor = System.Drawing.Color.LightGreen;
-                else if (status == 3)
+                else if (status == (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU)
                     e.Appearance.BackColor = System.Drawing.Color.LightSkyBlue;
-                else if (status == 4)
+                else if (status == (byte)eQuanLyKyDieuTraStatus.KHOA_THBIEU)
                     e.Appearance.BackColor = System.Drawing.Color.LightCoral;
-                else if (status == 5)
+                else if (status == (byte)eQuanLyKyDieuTraStatus.KET_THUC)
                     e.Appearance.BackColor = System.Drawing.Color.OrangeRed;
             }
             else if (e.Column.FieldName == "TyLeDaDieuTra")
@@ -428,7 +428,7 @@ namespace GiaNongNghiep.WinClient.KyDT
             {
                 // A focused row at status 1 is locked; any other status is opened. The same text
                 // is reused in the confirmation and success messages.
-                string text = kydieutra.Status == 1 ? "KHÓA CAPI" : "MỞ CAPI";
+                string text = kydieutra.Status == (byte)eKyDieuTraStatus.OPEN_CAPI ? "KHÓA CAPI" : "MỞ CAPI";
                 if (DevExpress.XtraEditors.XtraMessageBox.Show($"Có chắc chắn muốn {text} tháng điều tra này không ?", "Xác nhận",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
@@ -537,7 +537,7 @@ namespace GiaNongNghiep.WinClient.KyDT
                     // This makes a web request each time the menu opens, using the year, month and
                     // province currently selected in the filters, not the focused row.
                     var status = GetStatusKyDieuTra();
-                    if (status == 2 || status == 3)
+                    if (status == (byte)eQuanLyKyDieuTraStatus.MO_CAPI || status == (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU)
                     {
                         itemMoCapi.Enabled = true;
                         itemSuaPhieu.Enabled = true;
@@ -614,7 +614,7 @@ namespace GiaNongNghiep.WinClient.KyDT
                             objVt.Nam = Int16.Parse(cboNam.Text);
                             objVt.Ky = Byte.Parse(cboKy.Text);
                             objVt.MaTinh = item.MaTinh;
-                            objVt.Status = 1;
+                            objVt.Status = (byte)eQuanLyKyDieuTraStatus.MO_KYDT;
                             objVt.CreatedBy = frmMain.UserInfo.Username;
                             list.Add(objVt);
                         }
@@ -625,7 +625,7 @@ namespace GiaNongNghiep.WinClient.KyDT
                         objVt.Nam = Int16.Parse(cboNam.Text);
                         objVt.Ky = Byte.Parse(cboKy.Text);
                         objVt.MaTinh = lueTinh.EditValue.ToString();
-                        objVt.Status = 1;
+                        objVt.Status = (byte)eQuanLyKyDieuTraStatus.MO_KYDT;
                         objVt.CreatedBy = frmMain.UserInfo.Username;
                         list.Add(objVt);
                     }
@@ -676,13 +676,13 @@ namespace GiaNongNghiep.WinClient.KyDT
             // text empty.
             switch (statusID)
             {
-                case 2:
+                case (byte)eQuanLyKyDieuTraStatus.MO_CAPI:
                     action = "MỞ CAPI";
                     break;
-                case 3:
+                case (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU:
                     action = "MỞ SỬA PHIẾU";
                     break;
-                case 4:
+                case (byte)eQuanLyKyDieuTraStatus.KHOA_THBIEU:
                     action = "KHÓA TỔNG HỢP BIỂU";
                     break;
             }
@@ -744,17 +744,17 @@ namespace GiaNongNghiep.WinClient.KyDT
 
         void onClick_bbiMoCAPI(object sender, ItemClickEventArgs e)
         {
-            UpdateStatusID(2);
+            UpdateStatusID((byte)eQuanLyKyDieuTraStatus.MO_CAPI);
         }
 
         void onClick_bbiSuaPhieu(object sender, ItemClickEventArgs e)
         {
-            UpdateStatusID(3);
+            UpdateStatusID((byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU);
         }
 
         void onClick_bbiKhoaTongHopBieu(object sender, ItemClickEventArgs e)
         {
-            UpdateStatusID(4);
+            UpdateStatusID((byte)eQuanLyKyDieuTraStatus.KHOA_THBIEU);
         }
 
         private void btnExport_Click(object sender, EventArgs e)

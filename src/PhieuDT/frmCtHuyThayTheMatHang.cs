@@ -1,3 +1,5 @@
+using GiaNongNghiep.WinClient.Globals;
+
 namespace GiaNongNghiep.WinClient.PhieuDT
 {
     /// <summary>
@@ -6,7 +8,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
     public class frmCtHuyThayTheMatHang : frmCtThayTheMatHang
     {
         public frmCtHuyThayTheMatHang(frmGiaDieuTra frm, short nam, byte ky, string maTinh)
-            : base(frm, nam, ky, maTinh, 5, "PhieuDieuTra/HuyThayThe", "hủy thay thế")
+            : base(frm, nam, ky, maTinh, (byte)eMatHangPhieuCase.DA_THAY_THE, "PhieuDieuTra/HuyThayThe", "hủy thay thế")
         {
             Text = "Hủy sản phẩm thay thế";
             btnThayThe.Text = "Hủy thay thế";

@@ -126,7 +126,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
 
             // SelectedIndex + 1 gives the Case number again. Case 2 (temporarily missing) needs no
             // input, so it has no branch.
-            if (cboCase.SelectedIndex + 1 == 1)
+            if (cboCase.SelectedIndex + 1 == (byte)eMatHangPhieuCase.BINH_THUONG)
             {
                 if (string.IsNullOrEmpty(txtGiaKyNay.Text.Trim()))
                 {
@@ -141,7 +141,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                     return;
                 }
             }
-            else if (cboCase.SelectedIndex + 1 == 3)
+            else if (cboCase.SelectedIndex + 1 == (byte)eMatHangPhieuCase.KHONG_CON_XUAT_HIEN)
             {
                 if (string.IsNullOrEmpty(txtMaMatHangTT.Text.Trim()))
                 {
@@ -276,7 +276,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
 
                 if (data != null)
                 {
-                    if (data.Status != 3)
+                    if (data.Status != (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU)
                     {
                         XtraMessageBox.Show("Không thể sửa phiếu do kỳ điều tra này không ở trạng thái [MỞ SỬA PHIẾU] !", "Thông báo");
                         return false;
@@ -306,7 +306,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
         {
             switch (cboCase.SelectedIndex + 1)
             {
-                case 1:
+                case (byte)eMatHangPhieuCase.BINH_THUONG:
                     txtGiaKyNay.Enabled = true;
                     txtMaMatHangTT.Enabled = false;
                     txtTenMatHangTT.Enabled = false;
@@ -321,7 +321,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                     txtTenMatHangTT.EditValue = null;
                     txtGiaTT.EditValue = null;
                     break;
-                case 2:
+                case (byte)eMatHangPhieuCase.TAM_THOI_KHONG_XUAT_HIEN:
                     txtGiaKyNay.Enabled = false;
                     txtMaMatHangTT.Enabled = false;
                     txtTenMatHangTT.Enabled = false;
@@ -337,7 +337,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                     txtTenMatHangTT.EditValue = null;
                     txtGiaTT.EditValue = null;
                     break;
-                case 3:
+                case (byte)eMatHangPhieuCase.KHONG_CON_XUAT_HIEN:
                     txtGiaKyNay.Enabled = false;
                     txtMaMatHangTT.Enabled = true;
                     txtTenMatHangTT.Enabled = true;

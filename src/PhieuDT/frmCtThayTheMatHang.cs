@@ -15,7 +15,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
         private short _nam;
         private byte _ky;
         private string _maTinh;
-        private byte _case = 4;
+        private byte _case = (byte)eMatHangPhieuCase.DUYET_THAY_THE;
         private string _route = "PhieuDieuTra/ThayThe";
         private string _action = "thay thế";
 

@@ -148,10 +148,10 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                     return;
                 }
                 ClientHelper.GetClient(ClientHelper.TokenKey);
-                // The trailing "/2" is the Gán giá case code used elsewhere on this form.
+                // The last segment is the Gán giá case code used elsewhere on this form.
                 HttpResponseMessage response = ClientHelper.ApiClient.GetAsync(
                     "PhieuDieuTra/GanGia/" + this.cboNam.Text + "/" + this.cboKy.Text + "/" + 
-                    this.lueTinh.EditValue + "/2").Result;
+                    this.lueTinh.EditValue + "/" + (byte)eMatHangPhieuCase.TAM_THOI_KHONG_XUAT_HIEN).Result;
                 if (response.IsSuccessStatusCode)
                 {
                     this.grc.DataSource = response.Content.ReadAsAsync<List<PhieuDieuTraChiTiet>>().Result;
@@ -271,7 +271,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 QuanLyKyDieuTra kyDieuTra = response.Content.ReadAsAsync<QuanLyKyDieuTra>().Result;
                 // A null period record is treated as allowed; only a returned record whose status
                 // is not 3 blocks the action.
-                if (kyDieuTra != null && kyDieuTra.Status != 3)
+                if (kyDieuTra != null && kyDieuTra.Status != (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU)
                 {
                     XtraMessageBox.Show("Không thể gán giá do kỳ điều tra này không ở trạng thái [MỞ SỬA PHIẾU] !", "Thông báo");
                     return false;
@@ -390,15 +390,15 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                             // cell empty. grv_CustomDrawCell matches these exact strings for
                             // colouring.
                             int? status = row.Status;
-                            if (status == 0)
+                            if (status == (byte)eMatHangPhieuStatus.XOA)
                             {
                                 e.Value = "Đã xóa";
                             }
-                            else if (status == 1)
+                            else if (status == (byte)eMatHangPhieuStatus.DUYET_KHONG_DAT)
                             {
                                 e.Value = "Không đạt";
                             }
-                            else if (status == 2)
+                            else if (status == (byte)eMatHangPhieuStatus.DUYET_DAT)
                             {
                                 e.Value = "Đạt";
                             }
@@ -408,23 +408,23 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                             // Case codes: 1 normal, 2 Gán giá, 3 Thay thế, 4 Duyệt thay thế, 5 Đã
                             // thay thế. The context handlers test the same numbers.
                             int? caseU = row.Case;
-                            if (caseU == 1)
+                            if (caseU == (byte)eMatHangPhieuCase.BINH_THUONG)
                             {
                                 e.Value = "Bình thường";
                             }
-                            else if (caseU == 2)
+                            else if (caseU == (byte)eMatHangPhieuCase.TAM_THOI_KHONG_XUAT_HIEN)
                             {
                                 e.Value = "Gán giá";
                             }
-                            else if (caseU == 3)
+                            else if (caseU == (byte)eMatHangPhieuCase.KHONG_CON_XUAT_HIEN)
                             {
                                 e.Value = "Thay thế";
                             }
-                            else if (caseU == 4)
+                            else if (caseU == (byte)eMatHangPhieuCase.DUYET_THAY_THE)
                             {
                                 e.Value = "Duyệt thay thế";
                             }
-                            else if (caseU == 5)
+                            else if (caseU == (byte)eMatHangPhieuCase.DA_THAY_THE)
                             {
                                 e.Value = "Đã thay thế";
                             }
@@ -953,7 +953,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 // Only the Thay thế view lets the user tick DuyetThayThe rows and use Chọn tất.
                 // The other views keep the column read-only.
                 this.colDuyetThayThe.OptionsColumn.AllowEdit = false;
-                caseFilter = 2;
+                caseFilter = (byte)eMatHangPhieuCase.TAM_THOI_KHONG_XUAT_HIEN;
             }
             else if (this.chkThayThe.Checked)
             {
@@ -963,7 +963,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 this.btnDuyetTT.Enabled = true;
                 this.btnThayThe.Enabled = false;
                 this.colDuyetThayThe.OptionsColumn.AllowEdit = true;
-                caseFilter = 3;
+                caseFilter = (byte)eMatHangPhieuCase.KHONG_CON_XUAT_HIEN;
             }
             else if (!this.chkGanGia.Checked && !this.chkThayThe.Checked)
             {
@@ -1037,7 +1037,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             {
                 PhieuDieuTraChiTiet focusedRow = (PhieuDieuTraChiTiet)this.grv.GetFocusedRow();
                 // Only rows whose Case is 4 (Duyệt thay thế) trigger this message.
-                if (focusedRow != null && focusedRow.Case == 4)
+                if (focusedRow != null && focusedRow.Case == (byte)eMatHangPhieuCase.DUYET_THAY_THE)
                 {
                     XtraMessageBox.Show("Thực hiện duyệt thay thế: sản phẩm [" + focusedRow.MaMatHang + "." + 
                         focusedRow.TenMatHang + "] của điểm điều tra [" + focusedRow.MaDiem + "." + 
@@ -1056,7 +1056,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             {
                 PhieuDieuTraChiTiet focusedRow = (PhieuDieuTraChiTiet)this.grv.GetFocusedRow();
                 // Only rows whose Case is 2 (Gán giá) trigger this message.
-                if (focusedRow != null && focusedRow.Case == 2)
+                if (focusedRow != null && focusedRow.Case == (byte)eMatHangPhieuCase.TAM_THOI_KHONG_XUAT_HIEN)
                 {
                     XtraMessageBox.Show("Thực hiện gán giá: sản phẩm [" + focusedRow.MaMatHang + "." + 
                         focusedRow.TenMatHang + "] của điểm điều tra [" + focusedRow.MaDiem + "." + 
@@ -1092,7 +1092,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             {
                 PhieuDieuTraChiTiet focusedRow = (PhieuDieuTraChiTiet)this.grv.GetFocusedRow();
                 // Only rows whose Case is 3 (Thay thế) trigger this message.
-                if (focusedRow != null && focusedRow.Case == 3)
+                if (focusedRow != null && focusedRow.Case == (byte)eMatHangPhieuCase.KHONG_CON_XUAT_HIEN)
                 {
                     XtraMessageBox.Show("Thực hiện thay thế: sản phẩm [" + focusedRow.MaMatHang + "." + 
                         focusedRow.TenMatHang + "] của điểm điều tra [" + focusedRow.MaDiem + "." + 
