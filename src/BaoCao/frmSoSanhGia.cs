@@ -125,7 +125,7 @@ namespace GiaNongNghiep.WinClient.BaoCao
             {
                 // On failure the grid is cleared, so stale rows are never left under new filters.
                 grc.DataSource = null;
-                XtraMessageBox.Show($"{Common.GetResponMessage(response)}", "Thông báo (S)");
+                XtraMessageBox.Show(Common.GetResponMessage(response), "Thông báo (S)");
             }
         }
 

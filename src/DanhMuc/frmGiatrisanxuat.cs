@@ -228,34 +228,34 @@ namespace GiaNongNghiep.WinClient.DanhMuc
                         dr["MaVCPA"] = matHang.MaVCPA;
                         _dataTable.Rows.Add(dr);
                     }
-                    foreach (Giatrisanxuat dlat in lst)
+                    foreach (Giatrisanxuat giatri in lst)
                     {
                         foreach (DataRow dr in _dataTable.Rows)
                         {
-                            if (dlat.MaMatHang == dr["MaMatHang"].ToString())
+                            if (giatri.MaMatHang == dr["MaMatHang"].ToString())
                             {
                                 // Region 0 fills the national column. MaTinh "00" fills the region
                                 // column "Vung" + ID_Vung, so ID_Vung 3 goes to Vung3. Any other
                                 // code fills the column named by that code, but only when the code
                                 // is in the cached province list.
-                                switch (dlat.ID_Vung)
+                                switch (giatri.ID_Vung)
                                 {
                                     case 0:
-                                        dr["CaNuoc"] = dlat.Giatrisx;
+                                        dr["CaNuoc"] = giatri.Giatrisx;
                                         break;
                                     default:
                                         // Kiem tra xem tinh hay vung
-                                        if (dlat.MaTinh == "00")
+                                        if (giatri.MaTinh == "00")
                                         {
-                                            dr["Vung" + dlat.ID_Vung] = dlat.Giatrisx;
+                                            dr["Vung" + giatri.ID_Vung] = giatri.Giatrisx;
                                         }
                                         else
                                         {
                                             foreach (DmTinh tinh in CacheData.CachedData.DsTinh)
                                             {
-                                                if (dlat.MaTinh == tinh.MaTinh)
+                                                if (giatri.MaTinh == tinh.MaTinh)
                                                 {
-                                                    dr[dlat.MaTinh] = dlat.Giatrisx;
+                                                    dr[giatri.MaTinh] = giatri.Giatrisx;
                                                     break;
                                                 }
                                             }

@@ -42,8 +42,8 @@ namespace GiaNongNghiep.WinClient.KyDT
 
         private void InitCombobox()
         {
-            GiaNongNghiep.WinClient.Globals.Common.InitCombo_Nam(cboNam);
-            GiaNongNghiep.WinClient.Globals.Common.InitCombo_Ky(cboKy);
+            Common.InitCombo_Nam(cboNam);
+            Common.InitCombo_Ky(cboKy);
         }
 
         private void LoadData_DmTinh()
@@ -292,8 +292,8 @@ namespace GiaNongNghiep.WinClient.KyDT
             if(e.IsGetData && e.Column.UnboundType == UnboundColumnType.Object)
             {
                 var list = (List<QuanLyKyDieuTra>)(sender as GridView).DataSource;
-                var objProperties = list[e.ListSourceRowIndex];
-                if (objProperties != null)
+                var row = list[e.ListSourceRowIndex];
+                if (row != null)
                 {
                     if (e.Column.FieldName == "STT")
                     {
@@ -305,39 +305,39 @@ namespace GiaNongNghiep.WinClient.KyDT
                     {
                         // A status with no text here is shown as an empty cell, though the draw
                         // handler still colours status 5.
-                        if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.MO_KYDT)
+                        if (row.Status == (byte)eQuanLyKyDieuTraStatus.MO_KYDT)
                             e.Value = "MỞ KỲ ĐT";
-                        else if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.MO_CAPI)
+                        else if (row.Status == (byte)eQuanLyKyDieuTraStatus.MO_CAPI)
                             e.Value = "MỞ CAPI";
-                        else if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU)
+                        else if (row.Status == (byte)eQuanLyKyDieuTraStatus.MO_SUA_PHIEU)
                             e.Value = "MỞ SỬA PHIẾU";
-                        else if (objProperties.Status == (byte)eQuanLyKyDieuTraStatus.KHOA_THBIEU)
+                        else if (row.Status == (byte)eQuanLyKyDieuTraStatus.KHOA_THBIEU)
                             e.Value = "KHÓA TH BIỂU";
                     }
                     else if (e.Column.FieldName == "Tinhtrang")
                     {
-                        if(objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.CHUA_CAP_NHAT)
+                        if(row.TinhtrangCNML == (byte)eTinhtrangCNML.CHUA_CAP_NHAT)
                             e.Value = "";
-                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_CAP_NHAT)
+                        else if (row.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_CAP_NHAT)
                             e.Value = "Đang cập nhật";
-                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_HOAN_THANH)
+                        else if (row.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_HOAN_THANH)
                             e.Value = "Hoàn thành";
-                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_HOAN_THANH_KHONG_CAP_NHAT)
+                        else if (row.TinhtrangCNML == (byte)eTinhtrangCNML.TINH_HOAN_THANH_KHONG_CAP_NHAT)
                             e.Value = "Hoàn thành (không cập nhật)";
-                        else if (objProperties.TinhtrangCNML == (byte)eTinhtrangCNML.TW_DA_DUYET)
+                        else if (row.TinhtrangCNML == (byte)eTinhtrangCNML.TW_DA_DUYET)
                             e.Value = "Đã duyệt";
                     }
                     else if(e.Column.FieldName == "TyLeDaDieuTra")
                     {
                         // Rows with zero surveyed forms skip the division, so a zero total with
                         // zero surveyed never reaches it.
-                        if(objProperties.TongSoPhieuDaDieuTra > 0)
+                        if(row.TongSoPhieuDaDieuTra > 0)
                         {
                             // The float cast forces real division, not integer division. For
                             // example, 45 surveyed of 60 gives 45 / 60 * 100 = 75. When nothing
                             // has been surveyed the value stays null and the cell is blank. A null
                             // total also yields null.
-                            e.Value = objProperties.TongSoPhieuDaDieuTra.Value / (float?)objProperties.TongSoPhieu * 100;
+                            e.Value = row.TongSoPhieuDaDieuTra.Value / (float?)row.TongSoPhieu * 100;
                         }
                     }
                 }

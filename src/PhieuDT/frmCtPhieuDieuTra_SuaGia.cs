@@ -46,8 +46,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             }
 
             ClientHelper.GetClient(ClientHelper.TokenKey);
-            HttpResponseMessage response;
-            response = ClientHelper.ApiClient.GetAsync("PhieuDieuTraChiTiet/GetDetail/" + _ChiTietPhieu.Nam + "/" + _ChiTietPhieu.Ky + "/" + _ChiTietPhieu.MaDiem + "/" + _ChiTietPhieu.MaMatHang).Result;
+            HttpResponseMessage response = ClientHelper.ApiClient.GetAsync("PhieuDieuTraChiTiet/GetDetail/" + _ChiTietPhieu.Nam + "/" + _ChiTietPhieu.Ky + "/" + _ChiTietPhieu.MaDiem + "/" + _ChiTietPhieu.MaMatHang).Result;
 
             if (response.IsSuccessStatusCode)
             {
