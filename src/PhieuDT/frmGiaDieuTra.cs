@@ -67,7 +67,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
                 // The list is serialized to a JSON string first and then posted as that string.
                 // The server answers with the refreshed detail list, which replaces the grid
                 // source.
-                HttpResponseMessage response = ClientHelper.ApiClient.PostAsJsonAsync<string>("PhieuDieuTra/DuyetThayThe", 
+                HttpResponseMessage response = ClientHelper.ApiClient.PostAsJsonAsync("PhieuDieuTra/DuyetThayThe", 
                     JsonConvert.SerializeObject(source)).Result;
                 if (response.IsSuccessStatusCode)
                 {
@@ -296,7 +296,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
 
         private void frmGiaDieuTra_Load(object sender, EventArgs e)
         {
-            base.ActiveControl = this.cboNam;
+            this.ActiveControl = this.cboNam;
             // Combos and the province list must be filled before LockControlsByUser assigns the
             // user's province.
             this.InitCombobox();
@@ -526,7 +526,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             ((ISupportInitialize)this.grc).BeginInit();
             ((ISupportInitialize)this.grv).BeginInit();
             ((ISupportInitialize)this.chkAll.Properties).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.colMaDiem.Caption = "Mã điểm";
             this.colMaDiem.FieldName = "MaDiem";
             this.colMaDiem.Fixed = FixedStyle.Left;
@@ -881,17 +881,17 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             this.colDiaChi.Visible = true;
             this.colDiaChi.VisibleIndex = 4;
             this.colDiaChi.Width = 180;
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(1336, 611);
-            base.Controls.Add(this.chkAll);
-            base.Controls.Add(this.grc);
-            base.Controls.Add(this.panelControl1);
-            base.Icon = (Icon)resources.GetObject("$this.Icon");
-            base.Name = "frmGiaDieuTra";
-            base.StartPosition = FormStartPosition.CenterScreen;
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(1336, 611);
+            this.Controls.Add(this.chkAll);
+            this.Controls.Add(this.grc);
+            this.Controls.Add(this.panelControl1);
+            this.Icon = (Icon)resources.GetObject("$this.Icon");
+            this.Name = "frmGiaDieuTra";
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Giá điều tra";
-            base.Load += new EventHandler(this.frmGiaDieuTra_Load);
+            this.Load += new EventHandler(this.frmGiaDieuTra_Load);
             ((ISupportInitialize)this.panelControl1).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
@@ -903,7 +903,7 @@ namespace GiaNongNghiep.WinClient.PhieuDT
             ((ISupportInitialize)this.grc).EndInit();
             ((ISupportInitialize)this.grv).EndInit();
             ((ISupportInitialize)this.chkAll.Properties).EndInit();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void LoadData_DmTinh()
