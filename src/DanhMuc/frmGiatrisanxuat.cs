@@ -328,8 +328,7 @@ namespace GiaNongNghiep.WinClient.DanhMuc
             {
                 if (i >= _dataTable.Columns.Count) break;
                 // A blank or non-numeric value cell stays empty.
-                double value;
-                if (_dataTable.Columns[i].DataType == typeof(double) && !double.TryParse(stringArr[i].Trim(), out value)) continue;
+                if (_dataTable.Columns[i].DataType == typeof(double) && !double.TryParse(stringArr[i].Trim(), out _)) continue;
                 newRow[i] = stringArr[i].Trim();
             }
             _dataTable.Rows.Add(newRow);

@@ -545,13 +545,12 @@ namespace GiaNongNghiep.WinClient.Import
 
                 #region Kiểm tra Loại hình
 
-                byte loaiHinh;
                 if (String.IsNullOrEmpty(dr["LoaiHinh"].ToString().Trim()))
                 {
                     message += "Chưa nhập loại hình điểm điều tra, ";
                     CoLoi = true;
                 }
-                else if (!Byte.TryParse(dr["LoaiHinh"].ToString(), out loaiHinh))
+                else if (!Byte.TryParse(dr["LoaiHinh"].ToString(), out _))
                 {
                     message += "Loại hình điểm điều tra phải là số, ";
                     CoLoi = true;
